@@ -769,7 +769,7 @@ namespace PRINETOR.Services
                     foreach (var exp in distributorshipForm.cms_distributorship_fieldcrops_exp.ToList())
                     {
                         distributorshipForm.cms_distributorship_fieldcrops_exp.Remove(exp);
-                        _db.Entry(exp).State = System.Data.EntityState.Deleted;
+                        _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         // A save runs after every single deletion, so each removed row is written
                         // at once. The header fields were already saved above, so if anything
                         // fails from here on, the catch returns null but the header changes and
@@ -796,7 +796,7 @@ namespace PRINETOR.Services
                     foreach (var exp in distributorshipForm.cms_distributorship_vegetables_exp.ToList())
                     {
                         distributorshipForm.cms_distributorship_vegetables_exp.Remove(exp);
-                        _db.Entry(exp).State = System.Data.EntityState.Deleted;
+                        _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         _db.SaveChanges();
                     }
                     foreach (var distributorshipVegetableExp in lDistributorshipVegetableExp)
@@ -813,7 +813,7 @@ namespace PRINETOR.Services
                     foreach (var exp in distributorshipForm.cms_distributorship_market_exp.ToList())
                     {
                         distributorshipForm.cms_distributorship_market_exp.Remove(exp);
-                        _db.Entry(exp).State = System.Data.EntityState.Deleted;
+                        _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         _db.SaveChanges();
                     }
                     foreach (var distributorshipMarketExp in lDistributorshipMarketExp)
@@ -830,7 +830,7 @@ namespace PRINETOR.Services
                     foreach (var exp in distributorshipForm.cms_distributorship_fieldcrops_cultivated.ToList())
                     {
                         distributorshipForm.cms_distributorship_fieldcrops_cultivated.Remove(exp);
-                        _db.Entry(exp).State = System.Data.EntityState.Deleted;
+                        _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         _db.SaveChanges();
                     }
                     foreach (var distributorshipFieldcropsCultivated in lDistributorshipFieldcropsCultivated)
@@ -849,7 +849,7 @@ namespace PRINETOR.Services
                     foreach (var exp in distributorshipForm.cms_distributorship_vegetablecrops_cultivated.ToList())
                     {
                         distributorshipForm.cms_distributorship_vegetablecrops_cultivated.Remove(exp);
-                        _db.Entry(exp).State = System.Data.EntityState.Deleted;
+                        _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         _db.SaveChanges();
                     }
                     foreach (var distributorshipVegetablecropsCultivated in lDistributorshipVegetablecropsCultivated)
@@ -867,7 +867,7 @@ namespace PRINETOR.Services
                     foreach (var exp in distributorshipForm.cms_distributorship_companies_in_area.ToList())
                     {
                         distributorshipForm.cms_distributorship_companies_in_area.Remove(exp);
-                        _db.Entry(exp).State = System.Data.EntityState.Deleted;
+                        _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         _db.SaveChanges();
                     }
                     foreach (var distributorshipCompaniesInArea in lDistributorshipCompaniesInArea)
@@ -885,7 +885,7 @@ namespace PRINETOR.Services
                     foreach (var exp in distributorshipForm.cms_distributorship_sales_plan.ToList())
                     {
                         distributorshipForm.cms_distributorship_sales_plan.Remove(exp);
-                        _db.Entry(exp).State = System.Data.EntityState.Deleted;
+                        _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         _db.SaveChanges();
                     }
                     foreach (var salesPlanRow in lDistributorshipSalesPlan)
