@@ -28,7 +28,7 @@ namespace PRINETOR.Services
             return StateList;
         }
         /// <summary>
-        /// This returns every state, inactive ones too, exactly as GetAll does.
+        /// This returns the active states only, ordered by name.
         /// </summary>
         public static List<evsaro_state_master> GetAllActive()
         {
@@ -37,7 +37,7 @@ namespace PRINETOR.Services
             {                
                 using (ServerEntities Server = new ServerEntities())
                 {
-                    StateList = Server.evsaro_state_master.OrderBy(o => o.Name).ToList();                    
+                    StateList = Server.evsaro_state_master.Where(r => r.IsActive == true).OrderBy(o => o.Name).ToList();                    
                     return StateList;
                 }
             }

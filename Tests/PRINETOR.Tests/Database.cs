@@ -1,0 +1,22 @@
+using System;
+using System.IO;
+using PRINETOR.Stubs;
+using Xunit;
+
+// Every test class works on its own fresh database in the process-wide |DataDirectory|, so the
+// classes must not run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PRINETOR.Tests
+{
+    /// <summary>
+    /// Class fixture: a fresh database, built from the schema scripts, for one test class.
+    /// </summary>
+    public class Database
+    {
+        public Database()
+        {
+            SQLiteDatabase.Create(Path.Combine(Path.GetTempPath(), "prinetor-tests", Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar);
+        }
+    }
+}
