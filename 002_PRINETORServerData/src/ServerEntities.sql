@@ -863,3 +863,78 @@ INSERT INTO evsaro_employee_type (ID, EmpType, IsActive) VALUES
   (1, 'Group Incharge', 1), (2, 'Senior Sales Representative', 1),
   (3, 'Junior Sales Representative', 1), (4, 'Field Staff', 1);
 INSERT INTO evsaro_user_type (ID, UserType, IsActive) VALUES (1, 'Admin', 1), (2, 'SubUser', 1);
+
+-- cms: changes to an application's own details (the fields of the partial edit), one row per changed
+-- field, written by the trigger below on every update of the header (cms_usp_distributorship_header_lastchange).
+CREATE TABLE [cms_distributorship_header_change] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [DistributorID] integer,
+  [Field] nvarchar,
+  [ColumnName] nvarchar,
+  [OldValue] nvarchar,
+  [NewValue] nvarchar,
+  [ChangeTime] datetime
+);
+
+CREATE TRIGGER [cms_distributorship_header_log] AFTER UPDATE ON [cms_distributorship_header]
+BEGIN
+  INSERT INTO cms_distributorship_header_change (DistributorID, Field, ColumnName, OldValue, NewValue, ChangeTime)
+  SELECT NEW.ID, f, c, o, n, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')
+  FROM (SELECT 'Organization Name' AS f, 'OrganizationName' AS c, OLD.OrganizationName AS o, NEW.OrganizationName AS n
+        UNION ALL SELECT 'Type Of Location', 'TypeOfLocation', OLD.TypeOfLocation, NEW.TypeOfLocation
+        UNION ALL SELECT 'Postal Address Street', 'PostalAddressStreet', OLD.PostalAddressStreet, NEW.PostalAddressStreet
+        UNION ALL SELECT 'Postal Address PO', 'PostalAddressPO', OLD.PostalAddressPO, NEW.PostalAddressPO
+        UNION ALL SELECT 'Postal Address District', 'PostalAddressDistrictID', (SELECT Name FROM evsaro_district_master WHERE ID = OLD.PostalAddressDistrictID), (SELECT Name FROM evsaro_district_master WHERE ID = NEW.PostalAddressDistrictID)
+        UNION ALL SELECT 'Postal Address State', 'PostalAddressStateID', (SELECT Name FROM evsaro_state_master WHERE ID = OLD.PostalAddressStateID), (SELECT Name FROM evsaro_state_master WHERE ID = NEW.PostalAddressStateID)
+        UNION ALL SELECT 'Postal Address PIN', 'PostalAddressPIN', OLD.PostalAddressPIN, NEW.PostalAddressPIN
+        UNION ALL SELECT 'Nature Of Entity', 'NatureOfEntity', OLD.NatureOfEntity, NEW.NatureOfEntity
+        UNION ALL SELECT 'Other Nature Of Entity', 'OtherNatureOfEntity', OLD.OtherNatureOfEntity, NEW.OtherNatureOfEntity
+        UNION ALL SELECT 'Representative Name', 'RepresentativeName', OLD.RepresentativeName, NEW.RepresentativeName
+        UNION ALL SELECT 'Representative Type', 'RepresentativeType', OLD.RepresentativeType, NEW.RepresentativeType
+        UNION ALL SELECT 'Office No', 'OfficeNo', OLD.OfficeNo, NEW.OfficeNo
+        UNION ALL SELECT 'Residence No', 'ResidenceNo', OLD.ResidenceNo, NEW.ResidenceNo
+        UNION ALL SELECT 'Mobile No', 'MobileNo', OLD.MobileNo, NEW.MobileNo
+        UNION ALL SELECT 'Whats App No', 'WhatsAppNo', OLD.WhatsAppNo, NEW.WhatsAppNo
+        UNION ALL SELECT 'Email', 'Email', OLD.Email, NEW.Email
+        UNION ALL SELECT 'Communication Mode', 'CommunicationMode', OLD.CommunicationMode, NEW.CommunicationMode
+        UNION ALL SELECT 'PAN No', 'PANNo', OLD.PANNo, NEW.PANNo
+        UNION ALL SELECT 'Has Registered GST', 'HasRegisteredGST', OLD.HasRegisteredGST, NEW.HasRegisteredGST
+        UNION ALL SELECT 'Has Composite GST', 'HasCompositeGST', OLD.HasCompositeGST, NEW.HasCompositeGST
+        UNION ALL SELECT 'GST No', 'GSTNo', OLD.GSTNo, NEW.GSTNo
+        UNION ALL SELECT 'Seed License No', 'SeedLicenseNo', OLD.SeedLicenseNo, NEW.SeedLicenseNo
+        UNION ALL SELECT 'Seed License Valid Upto', 'SeedLicenseValidUpto', OLD.SeedLicenseValidUpto, NEW.SeedLicenseValidUpto
+        UNION ALL SELECT 'Seed License Issued By', 'SeedLicenseIssuedBy', OLD.SeedLicenseIssuedBy, NEW.SeedLicenseIssuedBy
+        UNION ALL SELECT 'Authorized Person Photo', 'AuthorizedPersonPhoto', OLD.AuthorizedPersonPhoto, NEW.AuthorizedPersonPhoto
+        UNION ALL SELECT 'Authorized Person Name', 'AuthorizedPersonName', OLD.AuthorizedPersonName, NEW.AuthorizedPersonName
+        UNION ALL SELECT 'Authorized Person Gender', 'AuthorizedPersonGender', OLD.AuthorizedPersonGender, NEW.AuthorizedPersonGender
+        UNION ALL SELECT 'Authorized Person Relationship', 'AuthorizedPersonRelationship', OLD.AuthorizedPersonRelationship, NEW.AuthorizedPersonRelationship
+        UNION ALL SELECT 'Area Of Operation', 'AreaOfOperation', OLD.AreaOfOperation, NEW.AreaOfOperation
+        UNION ALL SELECT 'Preferred Transporter Or Courier', 'PreferredTransporterOrCourier', OLD.PreferredTransporterOrCourier, NEW.PreferredTransporterOrCourier
+        UNION ALL SELECT 'Primary Bank Name', 'PrimaryBankName', OLD.PrimaryBankName, NEW.PrimaryBankName
+        UNION ALL SELECT 'Primary Branch Name With Address', 'PrimaryBranchNameWithAddress', OLD.PrimaryBranchNameWithAddress, NEW.PrimaryBranchNameWithAddress
+        UNION ALL SELECT 'Primary IFS Code', 'PrimaryIFSCode', OLD.PrimaryIFSCode, NEW.PrimaryIFSCode
+        UNION ALL SELECT 'Primary Account No', 'PrimaryAccountNo', OLD.PrimaryAccountNo, NEW.PrimaryAccountNo
+        UNION ALL SELECT 'Primary Account Type', 'PrimaryAccountType', OLD.PrimaryAccountType, NEW.PrimaryAccountType
+        UNION ALL SELECT 'Has CCOD Bank Facility', 'HasCCODBankFacility', OLD.HasCCODBankFacility, NEW.HasCCODBankFacility
+        UNION ALL SELECT 'CCOD Bank Name', 'CCODBankName', OLD.CCODBankName, NEW.CCODBankName
+        UNION ALL SELECT 'CCOD Branch Name With Address', 'CCODBranchNameWithAddress', OLD.CCODBranchNameWithAddress, NEW.CCODBranchNameWithAddress
+        UNION ALL SELECT 'CCOD Limit In Lakhs', 'CCODLimitInLakhs', OLD.CCODLimitInLakhs, NEW.CCODLimitInLakhs
+        UNION ALL SELECT 'Security Deposite', 'SecurityDeposite', OLD.SecurityDeposite, NEW.SecurityDeposite
+        UNION ALL SELECT 'Paid Through', 'PaidThrough', OLD.PaidThrough, NEW.PaidThrough
+        UNION ALL SELECT 'Cheque No', 'ChequeNo', OLD.ChequeNo, NEW.ChequeNo
+        UNION ALL SELECT 'Seeds License Renewal Applied', 'SeedsLicenseRenewalApplied', OLD.SeedsLicenseRenewalApplied, NEW.SeedsLicenseRenewalApplied
+        UNION ALL SELECT 'Blank Cheque File', 'BlankChequeFile', OLD.BlankChequeFile, NEW.BlankChequeFile
+        UNION ALL SELECT 'Blank Cheque3 Leaf', 'BlankCheque3Leaf', OLD.BlankCheque3Leaf, NEW.BlankCheque3Leaf
+        UNION ALL SELECT 'Junior Representative', 'JuniorRepresentativeID', (SELECT Name FROM evsaro_employee_master WHERE ID = OLD.JuniorRepresentativeID), (SELECT Name FROM evsaro_employee_master WHERE ID = NEW.JuniorRepresentativeID))
+  WHERE o IS NOT n;
+END;
+
+-- cms: the accounting (Tally) party ledgers as the planning helper registered them, with each ledger's credit
+-- limit in Tally (cms_usp_customer_creditlimit_reconcile).
+CREATE TABLE [tally_ledger] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InventoryID] integer,
+  [Name] nvarchar,
+  [OpeningBalance] decimal(18,4),
+  [CreditLimit] decimal(18,4)
+);
