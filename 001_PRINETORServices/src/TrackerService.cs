@@ -42,9 +42,7 @@ namespace PRINETOR.Services
                 string result = "not defined";
                 using (var context = new ServerEntities())
                 {
-                    // FirstOrDefault has no ordering, so with several active rows for one caption
-                    // the returned row is not guaranteed to be the latest.
-                    var splan_track_master = context.splan_track_master.Where(r => r.FormName == FormCaption && r.IsActive == true).FirstOrDefault();
+                    var splan_track_master = context.splan_track_master.Where(r => r.FormName == FormCaption && r.IsActive == true).OrderByDescending(r => r.LastUpdateDate).FirstOrDefault();
                     if (splan_track_master != null)
                         result = splan_track_master.LastUpdateDate.Value.ToString("dd/MM/yyyy hh:mm:ss tt");
                 }
