@@ -863,3 +863,33 @@ INSERT INTO evsaro_employee_type (ID, EmpType, IsActive) VALUES
   (1, 'Group Incharge', 1), (2, 'Senior Sales Representative', 1),
   (3, 'Junior Sales Representative', 1), (4, 'Field Staff', 1);
 INSERT INTO evsaro_user_type (ID, UserType, IsActive) VALUES (1, 'Admin', 1), (2, 'SubUser', 1);
+
+-- field activity: records the field app writes (day start/end and tracked positions, crop show visits, images).
+-- TrackType 1 day start, 2 tracked position, 3 day end.
+CREATE TABLE [connect_daystartend_info] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [EmployeeID] integer,
+  [TrackDateTime] datetime,
+  [Latitude] decimal(18,6),
+  [Longitude] decimal(18,6),
+  [TrackType] int
+);
+
+CREATE TABLE [connect_crop_show_visit] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CropShowID] integer,
+  [EmployeeID] integer,
+  [VisitDate] datetime,
+  [VisitNo] nvarchar,
+  [Observation] nvarchar,
+  [Remarks] nvarchar,
+  [Attendees] nvarchar
+);
+
+-- RecordType 'CropShowVisit', 'Meeting', 'MeetingAttendance' or 'Campaign'; RecordID is that record's ID.
+CREATE TABLE [connect_mobility_image] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RecordType] nvarchar,
+  [RecordID] integer,
+  [ImageLink] nvarchar
+);
