@@ -893,3 +893,66 @@ CREATE TABLE [connect_mobility_image] (
   [RecordID] integer,
   [ImageLink] nvarchar
 );
+
+-- field activity: meetings (MeetingDate holds date and time; NoOfAttendees are the farmers present), campaigns,
+-- farmer outreach, channel-partner visits (a distributor visit sets CustomerID, a retailer visit RetailerID).
+CREATE TABLE [connect_meeting] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [MeetingNo] nvarchar,
+  [EmployeeID] integer,
+  [MeetingDate] datetime,
+  [MeetingType] nvarchar,
+  [CustomerID] integer,
+  [ProductID] integer,
+  [Location] nvarchar,
+  [Pincode] nvarchar,
+  [EstimatedCost] decimal(18,4),
+  [VideoPath] nvarchar,
+  [Attendees] nvarchar,
+  [NoOfAttendees] int,
+  [NoOfRetailerOrDistributor] int,
+  [ExpSalesGeneratedInKg] decimal(18,4)
+);
+
+CREATE TABLE [connect_campaign] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [EmployeeID] integer,
+  [CampaignType] nvarchar,
+  [StartDate] datetime,
+  [EndDate] datetime,
+  [TypeOfVehicle] nvarchar,
+  [CustomerID] integer,
+  [ProductID] integer,
+  [Location] nvarchar,
+  [DistanceCovered] decimal(18,4),
+  [EstimatedCost] decimal(18,4),
+  [VideoPath] nvarchar,
+  [Comments] nvarchar,
+  [Attendees] nvarchar
+);
+
+CREATE TABLE [connect_farmer_outreach] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [EmployeeID] integer,
+  [VisitDate] datetime,
+  [FarmerName] nvarchar,
+  [Location] nvarchar,
+  [Pincode] nvarchar,
+  [MobileNo] nvarchar,
+  [CustomerType] nvarchar,
+  [InterestedToBuyOurProduct] bit,
+  [PurposeOfVisit] nvarchar,
+  [ProductID] integer,
+  [Remarks] nvarchar
+);
+
+CREATE TABLE [connect_channel_partner_visit] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [EmployeeID] integer,
+  [VisitDate] datetime,
+  [CustomerID] integer,
+  [RetailerID] integer,
+  [PurposeOfVisit] nvarchar,
+  [HasAnyOrderCollected] bit,
+  [HasAnyPaymentCollected] bit
+);
