@@ -863,3 +863,52 @@ INSERT INTO evsaro_employee_type (ID, EmpType, IsActive) VALUES
   (1, 'Group Incharge', 1), (2, 'Senior Sales Representative', 1),
   (3, 'Junior Sales Representative', 1), (4, 'Field Staff', 1);
 INSERT INTO evsaro_user_type (ID, UserType, IsActive) VALUES (1, 'Admin', 1), (2, 'SubUser', 1);
+
+-- orders: what the database did for the sales orders: numbering new orders and parts, and keeping each
+-- header's and part's LastStatusID on its latest status row.
+CREATE TRIGGER [swarnatrack_order_no] AFTER INSERT ON swarnatrack_sales_order_header WHEN NEW.OrderNo IS NULL
+BEGIN
+  UPDATE swarnatrack_sales_order_header SET OrderNo = printf('SO%06d', NEW.ID) WHERE ID = NEW.ID;
+END;
+CREATE TRIGGER [swarnatrack_part_no] AFTER INSERT ON swarnatrack_sales_order_part_header WHEN NEW.PartNo IS NULL
+BEGIN
+  UPDATE swarnatrack_sales_order_part_header SET PartNo =
+    (SELECT IFNULL(MAX(PartNo), 0) + 1 FROM swarnatrack_sales_order_part_header WHERE OrderID = NEW.OrderID)
+  WHERE ID = NEW.ID;
+END;
+CREATE TRIGGER [swarnatrack_order_last_status] AFTER INSERT ON swarnatrack_sales_order_status
+BEGIN
+  UPDATE swarnatrack_sales_order_header SET LastStatusID = NEW.StatusID WHERE ID = NEW.OrderID;
+END;
+CREATE TRIGGER [swarnatrack_part_last_status] AFTER INSERT ON swarnatrack_sales_order_part_status
+BEGIN
+  UPDATE swarnatrack_sales_order_part_header SET LastStatusID = NEW.StatusId WHERE ID = NEW.OrderPartID;
+END;
+
+-- orders: the names of the order and part statuses (PRINETOR.Utils.OrderStatus).
+CREATE TABLE [swarnatrack_status_master] (
+  ID INTEGER PRIMARY KEY,
+  [Status] nvarchar
+);
+INSERT INTO swarnatrack_status_master (ID, Status) VALUES
+  (1, 'Pending'), (2, 'Booked'), (3, 'Partial Booking'), (4, 'Scheduled'), (5, 'Location Not Accessible'),
+  (6, 'Stock Hold'), (7, 'Adjustment Made'), (8, 'No Billing'), (9, 'On Hold'),
+  (10, 'Incomplete Delivery Complete'), (11, 'Billed'), (12, 'Delivered');
+
+-- orders: accounting (Tally) imports: one row per voucher (VoucherType 'Sales', 'Credit Note', 'Receipt'), its
+-- party ledger named as in evsaro_customer_ledger_master; and the bills (sales VoucherNumber) a voucher settles.
+CREATE TABLE [tally_voucher] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InventoryID] integer,
+  [VoucherType] nvarchar,
+  [VoucherNumber] nvarchar,
+  [Date] datetime,
+  [PartyLedgerName] nvarchar,
+  [Amount] decimal(18,4)
+);
+CREATE TABLE [tally_bill_allocation] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [VoucherID] integer,
+  [BillNumber] nvarchar,
+  [Amount] decimal(18,4)
+);
