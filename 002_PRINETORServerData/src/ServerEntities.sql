@@ -863,3 +863,132 @@ INSERT INTO evsaro_employee_type (ID, EmpType, IsActive) VALUES
   (1, 'Group Incharge', 1), (2, 'Senior Sales Representative', 1),
   (3, 'Junior Sales Representative', 1), (4, 'Field Staff', 1);
 INSERT INTO evsaro_user_type (ID, UserType, IsActive) VALUES (1, 'Admin', 1), (2, 'SubUser', 1);
+
+-- orders helper (copied from TABLES.md): accounting (Tally) vouchers and the bills that receipts and credit notes settle.
+CREATE TABLE [tally_voucher] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InventoryID] integer,
+  [VoucherType] nvarchar,
+  [VoucherNumber] nvarchar,
+  [Date] datetime,
+  [PartyLedgerName] nvarchar,
+  [Amount] decimal(18,4)
+);
+CREATE TABLE [tally_bill_allocation] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [VoucherID] integer,
+  [BillNumber] nvarchar,
+  [Amount] decimal(18,4)
+);
+
+-- planning: accounting (Tally) stock lines of sales and credit notes (StockItemName = product name || ' ' ||
+-- packing size, Quantity in the packing size's unit) and the party ledgers (opening balance, debit positive).
+ALTER TABLE [tally_voucher] ADD COLUMN [Narration] nvarchar;
+CREATE TABLE [tally_voucher_line] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [VoucherID] integer,
+  [StockItemName] nvarchar,
+  [Quantity] decimal(18,4),
+  [Amount] decimal(18,4)
+);
+CREATE TABLE [tally_ledger] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InventoryID] integer,
+  [Name] nvarchar,
+  [OpeningBalance] decimal(18,4)
+);
+
+-- planning: the imported sheets, as the caller writes them (the export's columns); the Clean*Data procedures
+-- fill the ids, drop rows that match no master or carry no figure, and keep the last row of each key.
+CREATE TABLE [splan_budget_sheet] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Employee] nvarchar,
+  [Inventory] nvarchar,
+  [Product] nvarchar,
+  [Item] nvarchar,
+  [MonthOrder] integer,
+  [UnitPrice] decimal(18,4),
+  [Quantity] decimal(18,4),
+  [EmployeeID] integer,
+  [InventoryID] integer,
+  [ProductID] integer,
+  [PackingSizeID] integer
+);
+CREATE TABLE [splan_salestarget_sheet] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Employee] nvarchar,
+  [Inventory] nvarchar,
+  [Customer] nvarchar,
+  [Product] nvarchar,
+  [Item] nvarchar,
+  [YearRange] nvarchar,
+  [UnitPrice] decimal(18,4),
+  [Quantity] decimal(18,4),
+  [EmployeeID] integer,
+  [InventoryID] integer,
+  [CustomerID] integer,
+  [ProductID] integer,
+  [PackingSizeID] integer,
+  [FinancialYearID] integer
+);
+CREATE TABLE [splan_promotionaltarget_sheet] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Employee] nvarchar,
+  [Inventory] nvarchar,
+  [SalesPromotionalActivity] nvarchar,
+  [MonthOrder] integer,
+  [NoOfTarget] int,
+  [EmployeeID] integer,
+  [InventoryID] integer
+);
+CREATE TABLE [splan_rollingindent_sheet] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Employee] nvarchar,
+  [Inventory] nvarchar,
+  [CurrentHalf] nvarchar,
+  [Product] nvarchar,
+  [Item] nvarchar,
+  [Half] nvarchar,
+  [Quantity] decimal(18,4),
+  [EmployeeID] integer,
+  [InventoryID] integer,
+  [ProductID] integer,
+  [PackingSizeID] integer
+);
+CREATE TABLE [splan_promotional_activity] (
+  ID INTEGER PRIMARY KEY,
+  [Category] nvarchar,
+  [Name] nvarchar
+);
+INSERT INTO splan_promotional_activity (ID, Category, Name) VALUES
+  (1, 'Farmer Outreach', 'Farmer Meeting'), (2, 'Farmer Outreach', 'Crop Show'), (3, 'Farmer Outreach', 'Campaign'),
+  (4, 'Channel Partner', 'Distributor Visit'), (5, 'Channel Partner', 'Retailer Visit');
+
+-- planning: each product packing size (an item) with its names and unit; each party ledger with its customer
+-- and sales chain; each stock line of a sale (Sign 1) or credit note (Sign -1) with its item and party.
+CREATE VIEW [splan_uvw_item] AS
+SELECT pp.ProductID, pp.PackingSizeID, p.Name AS Product, ps.PackingSize, p.Name || ' ' || ps.PackingSize AS ProductPackingSize,
+       p.CategoryID, c.Name AS Category, p.GroupName, p.TypeName, u.ShortName AS Unit, pp.MRP, pp.RollingIndentAccessibility,
+       p.IsActive
+FROM evsaro_product_packingsize pp
+JOIN evsaro_product_master p ON p.ID = pp.ProductID
+JOIN evsaro_packingsize_master ps ON ps.ID = pp.PackingSizeID
+LEFT JOIN evsaro_product_category_master c ON c.ID = p.CategoryID
+LEFT JOIN evsaro_unit_master u ON u.ID = ps.UnitID;
+
+CREATE VIEW [tally_uvw_party] AS
+SELECT l.Name AS PartyLedgerName, l.TypeName AS LedgerType, c.ID AS CustomerID, c.Name AS Customer, c.InventoryID,
+       c.LocationID, h.GroupInchargeID, h.GroupIncharge, h.SeniorID, h.Senior, c.JuniorRepresentativeID AS JuniorID, h.Junior
+FROM evsaro_customer_ledger_master l
+JOIN evsaro_customer_master c ON c.ID = l.CustomerID
+LEFT JOIN evsaro_uvw_junior_sales_executive h ON h.JuniorID = c.JuniorRepresentativeID;
+
+CREATE VIEW [tally_uvw_sale_line] AS
+SELECT v.InventoryID, v.VoucherType, CASE v.VoucherType WHEN 'Sales' THEN 1 ELSE -1 END AS Sign, v.VoucherNumber,
+       v.Date, v.PartyLedgerName, pt.CustomerID, pt.Customer, pt.GroupInchargeID, pt.GroupIncharge, pt.SeniorID,
+       pt.Senior, pt.JuniorID, pt.Junior, i.ProductID, i.PackingSizeID, l.StockItemName, l.Quantity, l.Amount
+FROM tally_voucher v
+JOIN tally_voucher_line l ON l.VoucherID = v.ID
+LEFT JOIN tally_uvw_party pt ON pt.PartyLedgerName = v.PartyLedgerName AND pt.InventoryID = v.InventoryID
+LEFT JOIN splan_uvw_item i ON i.ProductPackingSize = l.StockItemName
+WHERE v.VoucherType IN ('Sales', 'Credit Note');
