@@ -831,7 +831,8 @@ JOIN evsaro_financial_year_master y ON y.ID = m.FinancialYearID
 WHERE m.Half IS NOT NULL
 GROUP BY m.FinancialYearID, y.YearRangeShort, m.Half;
 
--- Each order line with what its part orders have booked so far and the stock at its inventory.
+-- Each order line with what its part orders have booked so far, the stock at its inventory and what the
+-- allocation sheet allots to the customer's senior for the order's financial year.
 CREATE VIEW [swarnatrack_uvw_booking_order_detail] AS
 SELECT d.ID, d.OrderID, d.ProductID, p.Name AS ProductName, d.PackingSizeID, ps.PackingSize,
        d.OrderedQuantity,
@@ -839,7 +840,12 @@ SELECT d.ID, d.OrderID, d.ProductID, p.Name AS ProductName, d.PackingSizeID, ps.
        IFNULL(d.OrderedQuantity, 0) - IFNULL(b.Booked, 0) AS RemainingQuantity,
        (SELECT SUM(cs.Quantity) FROM evsaro_product_current_stock cs
         WHERE cs.InventoryID = h.InventoryID AND cs.ProductID = d.ProductID AND cs.PackingSizeID = d.PackingSizeID) AS AvailableQuantity,
-       NULL AS AllotedQuantity
+       (SELECT SUM(a.Quantity) FROM swarnatrack_allocation_sheet a
+        JOIN evsaro_financial_year_master fy ON fy.ID = a.FinancialYearID
+        JOIN evsaro_employee_hierarchy eh ON eh.ParentID = a.SeniorID
+        JOIN evsaro_customer_master c ON c.JuniorRepresentativeID = eh.ChildID
+        WHERE c.ID = h.CustomerID AND a.InventoryID = h.InventoryID AND a.ProductID = d.ProductID
+          AND a.PackingSizeID = d.PackingSizeID AND date(h.OrderDate) BETWEEN date(fy.StartDate) AND date(fy.EndDate)) AS AllotedQuantity
 FROM swarnatrack_sales_order_detail d
 JOIN swarnatrack_sales_order_header h ON h.ID = d.OrderID
 LEFT JOIN evsaro_product_master p ON p.ID = d.ProductID
@@ -911,4 +917,21 @@ CREATE TABLE [tally_bill_allocation] (
   [VoucherID] integer,
   [BillNumber] nvarchar,
   [Amount] decimal(18,4)
+);
+
+-- orders: the allocation sheet (J27) as the caller imports it (the columns of the allocation export); the ids are
+-- filled from the names by the allocation sheet cleaner.
+CREATE TABLE [swarnatrack_allocation_sheet] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Employee] nvarchar,
+  [YearRange] nvarchar,
+  [Inventory] nvarchar,
+  [Product] nvarchar,
+  [Item] nvarchar,
+  [Quantity] decimal(18,4),
+  [SeniorID] integer,
+  [FinancialYearID] integer,
+  [InventoryID] integer,
+  [ProductID] integer,
+  [PackingSizeID] integer
 );

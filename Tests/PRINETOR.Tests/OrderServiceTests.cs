@@ -95,7 +95,7 @@ namespace PRINETOR.Tests
             Assert.Equal((int)OrderStatus.Pending, order.LastStatusID);
             Assert.Equal("Nashik CNF", order.evsaro_inventory_as_cnf.Name);
             Assert.Contains(OrderService.GetReceivedOrders(db.Depot, order.OrderNo, db.Customer, db.Cnf, null, null, db.Maize), o => o.ID == order.ID);
-            Assert.Contains(OrderService.GetPendingOrders(db.Depot, db.Customer, null, null, null, db.Category, null), o => o.ID == order.ID);
+            Assert.Equal("Pune depot", OrderService.GetPendingOrders(db.Depot, db.Customer, null, null, null, db.Category, null).Single(o => o.ID == order.ID).evsaro_inventory_master.Name);
 
             var lines = OrderService.GetPendingOrderDetails(order.ID).OrderBy(d => d.ProductName).ToList();
             Assert.Equal(new[] { "Cotton Gold", "Maize Star" }, lines.Select(d => d.ProductName));
