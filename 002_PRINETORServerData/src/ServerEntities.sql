@@ -839,7 +839,12 @@ SELECT d.ID, d.OrderID, d.ProductID, p.Name AS ProductName, d.PackingSizeID, ps.
        IFNULL(d.OrderedQuantity, 0) - IFNULL(b.Booked, 0) AS RemainingQuantity,
        (SELECT SUM(cs.Quantity) FROM evsaro_product_current_stock cs
         WHERE cs.InventoryID = h.InventoryID AND cs.ProductID = d.ProductID AND cs.PackingSizeID = d.PackingSizeID) AS AvailableQuantity,
-       NULL AS AllotedQuantity
+       (SELECT SUM(a.Quantity) FROM swarnatrack_allocation_sheet a
+        JOIN evsaro_financial_year_master fy ON fy.ID = a.FinancialYearID
+        JOIN evsaro_employee_hierarchy eh ON eh.ParentID = a.SeniorID
+        JOIN evsaro_customer_master c ON c.JuniorRepresentativeID = eh.ChildID
+        WHERE c.ID = h.CustomerID AND a.InventoryID = h.InventoryID AND a.ProductID = d.ProductID
+          AND a.PackingSizeID = d.PackingSizeID AND date(h.OrderDate) BETWEEN date(fy.StartDate) AND date(fy.EndDate)) AS AllotedQuantity
 FROM swarnatrack_sales_order_detail d
 JOIN swarnatrack_sales_order_header h ON h.ID = d.OrderID
 LEFT JOIN evsaro_product_master p ON p.ID = d.ProductID
@@ -863,7 +868,6 @@ INSERT INTO evsaro_employee_type (ID, EmpType, IsActive) VALUES
   (1, 'Group Incharge', 1), (2, 'Senior Sales Representative', 1),
   (3, 'Junior Sales Representative', 1), (4, 'Field Staff', 1);
 INSERT INTO evsaro_user_type (ID, UserType, IsActive) VALUES (1, 'Admin', 1), (2, 'SubUser', 1);
-
 -- cms: changes to an application's own details (the fields of the partial edit), one row per changed
 -- field, written by the trigger below on every update of the header (cms_usp_distributorship_header_lastchange).
 CREATE TABLE [cms_distributorship_header_change] (
@@ -938,7 +942,6 @@ CREATE TABLE [tally_ledger] (
   [OpeningBalance] decimal(18,4),
   [CreditLimit] decimal(18,4)
 );
-
 -- field activity: records the field app writes (day start/end and tracked positions, crop show visits, images).
 -- TrackType 1 day start, 2 tracked position, 3 day end.
 CREATE TABLE [connect_daystartend_info] (
@@ -1031,7 +1034,6 @@ CREATE TABLE [connect_channel_partner_visit] (
   [HasAnyOrderCollected] bit,
   [HasAnyPaymentCollected] bit
 );
-
 -- orders: what the database did for the sales orders: numbering new orders and parts, and keeping each
 -- header's and part's LastStatusID on its latest status row.
 CREATE TRIGGER [swarnatrack_order_no] AFTER INSERT ON swarnatrack_sales_order_header WHEN NEW.OrderNo IS NULL
@@ -1081,6 +1083,22 @@ CREATE TABLE [tally_bill_allocation] (
   [Amount] decimal(18,4)
 );
 
+-- orders: the allocation sheet (J27) as the caller imports it (the columns of the allocation export); the ids are
+-- filled from the names by the allocation sheet cleaner.
+CREATE TABLE [swarnatrack_allocation_sheet] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Employee] nvarchar,
+  [YearRange] nvarchar,
+  [Inventory] nvarchar,
+  [Product] nvarchar,
+  [Item] nvarchar,
+  [Quantity] decimal(18,4),
+  [SeniorID] integer,
+  [FinancialYearID] integer,
+  [InventoryID] integer,
+  [ProductID] integer,
+  [PackingSizeID] integer
+);
 
 -- planning: accounting (Tally) stock lines of sales and credit notes (StockItemName = product name || ' ' ||
 -- packing size, Quantity in the packing size's unit) and the party ledgers (opening balance, debit positive).
