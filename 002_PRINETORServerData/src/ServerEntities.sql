@@ -984,7 +984,7 @@ JOIN evsaro_customer_master c ON c.ID = l.CustomerID
 LEFT JOIN evsaro_uvw_junior_sales_executive h ON h.JuniorID = c.JuniorRepresentativeID;
 
 CREATE VIEW [tally_uvw_sale_line] AS
-SELECT v.InventoryID, v.VoucherType, CASE v.VoucherType WHEN 'Sales' THEN 1 ELSE -1 END AS Sign, v.VoucherNumber,
+SELECT v.ID AS VoucherID, v.InventoryID, v.VoucherType, CASE v.VoucherType WHEN 'Sales' THEN 1 ELSE -1 END AS Sign, v.VoucherNumber,
        v.Date, v.PartyLedgerName, pt.CustomerID, pt.Customer, pt.GroupInchargeID, pt.GroupIncharge, pt.SeniorID,
        pt.Senior, pt.JuniorID, pt.Junior, i.ProductID, i.PackingSizeID, l.StockItemName, l.Quantity, l.Amount
 FROM tally_voucher v
@@ -992,3 +992,80 @@ JOIN tally_voucher_line l ON l.VoucherID = v.ID
 LEFT JOIN tally_uvw_party pt ON pt.PartyLedgerName = v.PartyLedgerName AND pt.InventoryID = v.InventoryID
 LEFT JOIN splan_uvw_item i ON i.ProductPackingSize = l.StockItemName
 WHERE v.VoucherType IN ('Sales', 'Credit Note');
+
+-- field helper (copied from TABLES.md): the field-app records the monthly review (J43) counts.
+CREATE TABLE [connect_crop_show_visit] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CropShowID] integer,
+  [EmployeeID] integer,
+  [VisitDate] datetime,
+  [VisitNo] nvarchar,
+  [Observation] nvarchar,
+  [Remarks] nvarchar,
+  [Attendees] nvarchar
+);
+CREATE TABLE [connect_meeting] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [MeetingNo] nvarchar,
+  [EmployeeID] integer,
+  [MeetingDate] datetime,
+  [MeetingType] nvarchar,
+  [CustomerID] integer,
+  [ProductID] integer,
+  [Location] nvarchar,
+  [Pincode] nvarchar,
+  [EstimatedCost] decimal(18,4),
+  [VideoPath] nvarchar,
+  [Attendees] nvarchar,
+  [NoOfAttendees] int,
+  [NoOfRetailerOrDistributor] int,
+  [ExpSalesGeneratedInKg] decimal(18,4)
+);
+CREATE TABLE [connect_campaign] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [EmployeeID] integer,
+  [CampaignType] nvarchar,
+  [StartDate] datetime,
+  [EndDate] datetime,
+  [TypeOfVehicle] nvarchar,
+  [CustomerID] integer,
+  [ProductID] integer,
+  [Location] nvarchar,
+  [DistanceCovered] decimal(18,4),
+  [EstimatedCost] decimal(18,4),
+  [VideoPath] nvarchar,
+  [Comments] nvarchar,
+  [Attendees] nvarchar
+);
+CREATE TABLE [connect_farmer_outreach] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [EmployeeID] integer,
+  [VisitDate] datetime,
+  [FarmerName] nvarchar,
+  [Location] nvarchar,
+  [Pincode] nvarchar,
+  [MobileNo] nvarchar,
+  [CustomerType] nvarchar,
+  [InterestedToBuyOurProduct] bit,
+  [PurposeOfVisit] nvarchar,
+  [ProductID] integer,
+  [Remarks] nvarchar
+);
+CREATE TABLE [connect_channel_partner_visit] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [EmployeeID] integer,
+  [VisitDate] datetime,
+  [CustomerID] integer,
+  [RetailerID] integer,
+  [PurposeOfVisit] nvarchar,
+  [HasAnyOrderCollected] bit,
+  [HasAnyPaymentCollected] bit
+);
+
+-- planning: every employee of an active sales chain (group incharge, senior, junior, field staff) with the
+-- chain above it, so a record of any of them counts for each level.
+CREATE VIEW [splan_uvw_employee_chain] AS
+SELECT GroupInchargeID AS EmployeeID, GroupInchargeID, NULL AS SeniorID, NULL AS JuniorID FROM evsaro_uvw_junior_sales_executive
+UNION SELECT SeniorID, GroupInchargeID, SeniorID, NULL FROM evsaro_uvw_junior_sales_executive
+UNION SELECT JuniorID, GroupInchargeID, SeniorID, JuniorID FROM evsaro_uvw_junior_sales_executive
+UNION SELECT FieldStaffID, GroupInchargeID, SeniorID, JuniorID FROM evsaro_uvw_fieldstaff_executive;
