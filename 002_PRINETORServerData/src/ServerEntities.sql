@@ -868,6 +868,7 @@ INSERT INTO evsaro_employee_type (ID, EmpType, IsActive) VALUES
   (1, 'Group Incharge', 1), (2, 'Senior Sales Representative', 1),
   (3, 'Junior Sales Representative', 1), (4, 'Field Staff', 1);
 INSERT INTO evsaro_user_type (ID, UserType, IsActive) VALUES (1, 'Admin', 1), (2, 'SubUser', 1);
+
 -- cms: changes to an application's own details (the fields of the partial edit), one row per changed
 -- field, written by the trigger below on every update of the header (cms_usp_distributorship_header_lastchange).
 CREATE TABLE [cms_distributorship_header_change] (
@@ -933,15 +934,6 @@ BEGIN
   WHERE o IS NOT n;
 END;
 
--- cms: the accounting (Tally) party ledgers as the planning helper registered them, with each ledger's credit
--- limit in Tally (cms_usp_customer_creditlimit_reconcile).
-CREATE TABLE [tally_ledger] (
-  ID INTEGER PRIMARY KEY AUTOINCREMENT,
-  [InventoryID] integer,
-  [Name] nvarchar,
-  [OpeningBalance] decimal(18,4),
-  [CreditLimit] decimal(18,4)
-);
 -- field activity: records the field app writes (day start/end and tracked positions, crop show visits, images).
 -- TrackType 1 day start, 2 tracked position, 3 day end.
 CREATE TABLE [connect_daystartend_info] (
@@ -1034,6 +1026,7 @@ CREATE TABLE [connect_channel_partner_visit] (
   [HasAnyOrderCollected] bit,
   [HasAnyPaymentCollected] bit
 );
+
 -- orders: what the database did for the sales orders: numbering new orders and parts, and keeping each
 -- header's and part's LastStatusID on its latest status row.
 CREATE TRIGGER [swarnatrack_order_no] AFTER INSERT ON swarnatrack_sales_order_header WHEN NEW.OrderNo IS NULL
@@ -1065,8 +1058,10 @@ INSERT INTO swarnatrack_status_master (ID, Status) VALUES
   (6, 'Stock Hold'), (7, 'Adjustment Made'), (8, 'No Billing'), (9, 'On Hold'),
   (10, 'Incomplete Delivery Complete'), (11, 'Billed'), (12, 'Delivered');
 
--- orders: accounting (Tally) imports: one row per voucher (VoucherType 'Sales', 'Credit Note', 'Receipt'), its
--- party ledger named as in evsaro_customer_ledger_master; and the bills (sales VoucherNumber) a voucher settles.
+-- Accounting (Tally) imports: one row per voucher (VoucherType 'Sales', 'Credit Note', 'Receipt'), its party
+-- ledger named as in evsaro_customer_ledger_master; the bills (sales VoucherNumber) a voucher settles; the stock
+-- lines of sales and credit notes (StockItemName = product name || ' ' || packing size, Quantity in the packing
+-- size's unit); the party ledgers (opening balance, debit positive, and the credit limit in Tally).
 CREATE TABLE [tally_voucher] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   [InventoryID] integer,
@@ -1074,13 +1069,28 @@ CREATE TABLE [tally_voucher] (
   [VoucherNumber] nvarchar,
   [Date] datetime,
   [PartyLedgerName] nvarchar,
-  [Amount] decimal(18,4)
+  [Amount] decimal(18,4),
+  [Narration] nvarchar
 );
 CREATE TABLE [tally_bill_allocation] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   [VoucherID] integer,
   [BillNumber] nvarchar,
   [Amount] decimal(18,4)
+);
+CREATE TABLE [tally_voucher_line] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [VoucherID] integer,
+  [StockItemName] nvarchar,
+  [Quantity] decimal(18,4),
+  [Amount] decimal(18,4)
+);
+CREATE TABLE [tally_ledger] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InventoryID] integer,
+  [Name] nvarchar,
+  [OpeningBalance] decimal(18,4),
+  [CreditLimit] decimal(18,4)
 );
 
 -- orders: the allocation sheet (J27) as the caller imports it (the columns of the allocation export); the ids are
@@ -1098,17 +1108,6 @@ CREATE TABLE [swarnatrack_allocation_sheet] (
   [InventoryID] integer,
   [ProductID] integer,
   [PackingSizeID] integer
-);
-
--- planning: accounting (Tally) stock lines of sales and credit notes (StockItemName = product name || ' ' ||
--- packing size, Quantity in the packing size's unit) and the party ledgers (opening balance, debit positive).
-ALTER TABLE [tally_voucher] ADD COLUMN [Narration] nvarchar;
-CREATE TABLE [tally_voucher_line] (
-  ID INTEGER PRIMARY KEY AUTOINCREMENT,
-  [VoucherID] integer,
-  [StockItemName] nvarchar,
-  [Quantity] decimal(18,4),
-  [Amount] decimal(18,4)
 );
 
 -- planning: the imported sheets, as the caller writes them (the export's columns); the Clean*Data procedures
@@ -1205,7 +1204,6 @@ JOIN tally_voucher_line l ON l.VoucherID = v.ID
 LEFT JOIN tally_uvw_party pt ON pt.PartyLedgerName = v.PartyLedgerName AND pt.InventoryID = v.InventoryID
 LEFT JOIN splan_uvw_item i ON i.ProductPackingSize = l.StockItemName
 WHERE v.VoucherType IN ('Sales', 'Credit Note');
-
 
 -- planning: every employee of an active sales chain (group incharge, senior, junior, field staff) with the
 -- chain above it, so a record of any of them counts for each level.

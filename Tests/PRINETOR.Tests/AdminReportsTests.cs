@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using PRINETOR.Services;
 using Xunit;
+using static PRINETOR.Tests.Database;
 using static PRINETOR.Tests.PlanningWorld;
 
 namespace PRINETOR.Tests

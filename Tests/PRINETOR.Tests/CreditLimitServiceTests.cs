@@ -15,7 +15,7 @@ namespace PRINETOR.Tests
         [Fact]
         public void A_request_goes_from_pending_to_approved_and_sets_the_customer_limit()
         {
-            long verifier = Cms.Employee("Verifier", 1, null), requester = Cms.Employee("Requester", 3, null);
+            long verifier = FieldData.Employee("Verifier", 1, null), requester = FieldData.Employee("Requester", 3, null);
             long green = Customer("Green Fields", requester, 100000m), blue = Customer("Blue Hills", requester, null);
             var listed = CreditLimitService.GetAllNonPending().Single(r => r.CustomerID == green);
             Assert.Equal(((long?)null, 0, "100000"), (listed.ID, listed.StatusId, listed.CurrentCreditLimit));
@@ -44,7 +44,7 @@ namespace PRINETOR.Tests
         [Fact]
         public void The_reconcile_compares_the_limit_approved_by_a_day_with_the_Tally_limit()
         {
-            long gi = Cms.Employee("Reconcile GI", 1, null), sr = Cms.Employee("Reconcile SR", 2, gi), jr = Cms.Employee("Reconcile JR", 3, sr);
+            long gi = FieldData.Employee("Reconcile GI", 1, null), sr = FieldData.Employee("Reconcile SR", 2, gi), jr = FieldData.Employee("Reconcile JR", 3, sr);
             long river = Customer("River Agro", jr, 5000m), hill = Customer("Hill Agro", null, 800.5m), none = Customer("No Limit", jr, null);
             var request = CreditLimitService.Save(river, "Increase", null, 2000m, 7000m, "More stock", jr, gi);
             CreditLimitService.SaveOrUpdate(request.ID, 6000m, "Fine", gi, 2);

@@ -13,14 +13,14 @@ namespace PRINETOR.Tests
             FieldData.Masters();
             long jaya = FieldData.Employee("Jaya", 3), farid = FieldData.Employee("Farid", 4, jaya);
             string show = "INSERT INTO connect_crop_show_header (ShowNo, StartDate, EndDate, FarmerName, Location, ProductID, CustomerID, RetailerID, NoOfAttendees, EmployeeID, StatusId) VALUES ({0}, {1}, {2}, {3}, {4}, 1, 1, 1, {5}, {6}, 1)";
-            FieldData.Sql(show, "CS-1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 20), "Ravi", "Hosur", 30, jaya);
-            FieldData.Sql(show, "CS-2", new DateTime(2024, 5, 10), DBNull.Value, "Mani", "Salem", DBNull.Value, jaya);
-            FieldData.Sql(show, "CS-3", new DateTime(2024, 6, 10), DBNull.Value, "Kumar", "Erode", 5, farid);
+            Database.Sql(show, "CS-1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 20), "Ravi", "Hosur", 30, jaya);
+            Database.Sql(show, "CS-2", new DateTime(2024, 5, 10), DBNull.Value, "Mani", "Salem", DBNull.Value, jaya);
+            Database.Sql(show, "CS-3", new DateTime(2024, 6, 10), DBNull.Value, "Kumar", "Erode", 5, farid);
             string visit = "INSERT INTO connect_crop_show_visit (CropShowID, EmployeeID, VisitDate, VisitNo, Observation) VALUES ({0}, {1}, {2}, {3}, {4})";
-            FieldData.Sql(visit, 1, jaya, new DateTime(2024, 5, 2), "Sowing", "Even stand");
-            FieldData.Sql(visit, 1, farid, new DateTime(2024, 5, 15), "Harvest", "Good yield");
-            FieldData.Sql(visit, 2, jaya, new DateTime(2024, 5, 12), "Sowing", "Late rain");
-            FieldData.Sql("INSERT INTO connect_mobility_image (RecordType, RecordID, ImageLink) VALUES ('CropShowVisit', 1, 'a.jpg'), ('CropShowVisit', 1, 'b.jpg'), ('CropShowVisit', 2, 'c.jpg'), ('Meeting', 1, 'm.jpg')");
+            Database.Sql(visit, 1, jaya, new DateTime(2024, 5, 2), "Sowing", "Even stand");
+            Database.Sql(visit, 1, farid, new DateTime(2024, 5, 15), "Harvest", "Good yield");
+            Database.Sql(visit, 2, jaya, new DateTime(2024, 5, 12), "Sowing", "Late rain");
+            Database.Sql("INSERT INTO connect_mobility_image (RecordType, RecordID, ImageLink) VALUES ('CropShowVisit', 1, 'a.jpg'), ('CropShowVisit', 1, 'b.jpg'), ('CropShowVisit', 2, 'c.jpg'), ('Meeting', 1, 'm.jpg')");
 
             var detail = sPlanReportingService.GetCropShowDetail(jaya, null, null);
             Assert.Equal(new[] { "CS-2", "CS-1", "CS-1" }, detail.Select(d => d.ShowNo));

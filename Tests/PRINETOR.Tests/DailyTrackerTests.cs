@@ -19,13 +19,13 @@ namespace PRINETOR.Tests
             fatima = FieldData.Employee("Fatima", 4, jaya);
             gopal = FieldData.Employee("Gopal", 1);
             string month = "INSERT INTO evsaro_financial_monthyear_master (FinancialYearID, MonthName, StartDate, EndDate, IsActive) VALUES (1, {0}, {1}, {2}, 1)";
-            FieldData.Sql(month, "May", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31));
-            FieldData.Sql(month, "June", new DateTime(2024, 6, 1), new DateTime(2024, 6, 30));
+            Database.Sql(month, "May", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31));
+            Database.Sql(month, "June", new DateTime(2024, 6, 1), new DateTime(2024, 6, 30));
             string trip = "INSERT INTO connect_dailytracker_info (EmployeeID, VehicleType, StartDateTime, StartKm, EndDateTime, EndKm, StartComment, Status) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})";
-            FieldData.Sql(trip, farid, 1, new DateTime(2024, 5, 3, 9, 0, 0), 1200m, new DateTime(2024, 5, 3, 18, 0, 0), 1250.5m, DBNull.Value, 2);
-            FieldData.Sql(trip, fatima, 3, new DateTime(2024, 5, 4, 9, 30, 0), DBNull.Value, DBNull.Value, DBNull.Value, "Bus to Salem", 1);
-            FieldData.Sql(trip, jaya, 2, new DateTime(2024, 6, 4, 9, 30, 0), 500m, DBNull.Value, DBNull.Value, DBNull.Value, 1);
-            FieldData.Sql(trip, gopal, 2, new DateTime(2024, 6, 5, 9, 0, 0), 80m, DBNull.Value, DBNull.Value, DBNull.Value, 1);
+            Database.Sql(trip, farid, 1, new DateTime(2024, 5, 3, 9, 0, 0), 1200m, new DateTime(2024, 5, 3, 18, 0, 0), 1250.5m, DBNull.Value, 2);
+            Database.Sql(trip, fatima, 3, new DateTime(2024, 5, 4, 9, 30, 0), DBNull.Value, DBNull.Value, DBNull.Value, "Bus to Salem", 1);
+            Database.Sql(trip, jaya, 2, new DateTime(2024, 6, 4, 9, 30, 0), 500m, DBNull.Value, DBNull.Value, DBNull.Value, 1);
+            Database.Sql(trip, gopal, 2, new DateTime(2024, 6, 5, 9, 0, 0), 80m, DBNull.Value, DBNull.Value, DBNull.Value, 1);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using PRINETOR.ServerData;
 using PRINETOR.Stubs;
 using Xunit;
 
@@ -17,6 +18,18 @@ namespace PRINETOR.Tests
         public Database()
         {
             SQLiteDatabase.Create(Path.Combine(Path.GetTempPath(), "prinetor-tests", Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>
+        /// Writes rows that come from outside the code (field app, accounting imports, masters no
+        /// service writes), values as parameters.
+        /// </summary>
+        public static void Sql(string sql, params object[] values)
+        {
+            using (var db = new ServerEntities())
+            {
+                db.Database.ExecuteSqlCommand(sql, values);
+            }
         }
     }
 }

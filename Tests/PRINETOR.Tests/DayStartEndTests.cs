@@ -12,11 +12,11 @@ namespace PRINETOR.Tests
         {
             long jaya = FieldData.Employee("Jaya", 3), farid = FieldData.Employee("Farid", 4, jaya), fatima = FieldData.Employee("Fatima", 4, jaya);
             string at = "INSERT INTO connect_daystartend_info (EmployeeID, TrackDateTime, Latitude, Longitude, TrackType) VALUES ({0}, {1}, {2}, {3}, {4})";
-            FieldData.Sql(at, farid, new DateTime(2024, 5, 3, 9, 0, 0), 12.9716m, 77.5946m, 1);
-            FieldData.Sql(at, farid, new DateTime(2024, 5, 3, 13, 0, 0), 13.0827m, 80.2707m, 2);
-            FieldData.Sql(at, farid, new DateTime(2024, 5, 3, 18, 0, 0), 13.0827m, 80.2707m, 3);
-            FieldData.Sql(at, fatima, new DateTime(2024, 5, 3, 9, 15, 0), 12.5m, 78m, 1);
-            FieldData.Sql(at, farid, new DateTime(2024, 5, 4, 9, 5, 0), 12.9716m, 77.5946m, 1);
+            Database.Sql(at, farid, new DateTime(2024, 5, 3, 9, 0, 0), 12.9716m, 77.5946m, 1);
+            Database.Sql(at, farid, new DateTime(2024, 5, 3, 13, 0, 0), 13.0827m, 80.2707m, 2);
+            Database.Sql(at, farid, new DateTime(2024, 5, 3, 18, 0, 0), 13.0827m, 80.2707m, 3);
+            Database.Sql(at, fatima, new DateTime(2024, 5, 3, 9, 15, 0), 12.5m, 78m, 1);
+            Database.Sql(at, farid, new DateTime(2024, 5, 4, 9, 5, 0), 12.9716m, 77.5946m, 1);
 
             var log = sPlanReportingService.GetDayStartEndReport(farid + "," + fatima, new DateTime(2024, 5, 3), new DateTime(2024, 5, 3));
             Assert.Equal(new[] { "Farid", "Farid", "Farid", "Fatima" }, log.Select(r => r.Employee));

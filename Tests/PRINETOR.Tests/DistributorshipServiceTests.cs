@@ -41,13 +41,6 @@ namespace PRINETOR.Tests
             }
         }
 
-        public static long Employee(string name, int typeId, long? parentId)
-        {
-            long id = Insert("INSERT INTO evsaro_employee_master (Name, EmployeeTypeID, IsActive) VALUES ({0}, {1}, 1)", name, typeId);
-            if (parentId.HasValue) Insert("INSERT INTO evsaro_employee_hierarchy (ParentID, ChildID) VALUES ({0}, {1})", parentId, id);
-            return id;
-        }
-
         /// <summary>A state and district, a product, and a group incharge > senior > junior chain.</summary>
         public static Cms Seed(string state)
         {
@@ -55,9 +48,9 @@ namespace PRINETOR.Tests
             d.DistrictId = DistrictService.Save(d.StateId, state + " North").ID;
             long category = ProductCategoryService.Save(state + " Paddy").ID;
             d.ProductId = Insert("INSERT INTO evsaro_product_master (Name, CategoryID, IsActive) VALUES ({0}, {1}, 1)", state + " Gold", category);
-            d.GroupIncharge = Employee(state + " GI", 1, null);
-            d.Senior = Employee(state + " SR", 2, d.GroupIncharge);
-            d.Junior = Employee(state + " JR", 3, d.Senior);
+            d.GroupIncharge = FieldData.Employee(state + " GI", 1, null);
+            d.Senior = FieldData.Employee(state + " SR", 2, d.GroupIncharge);
+            d.Junior = FieldData.Employee(state + " JR", 3, d.Senior);
             return d;
         }
 

@@ -17,22 +17,22 @@ namespace PRINETOR.Tests
             jaya = FieldData.Employee("Jaya", 3);
             farid = FieldData.Employee("Farid", 4, jaya);
             string meeting = "INSERT INTO connect_meeting (MeetingNo, EmployeeID, MeetingDate, MeetingType, CustomerID, ProductID, Location, EstimatedCost, Attendees, NoOfAttendees, NoOfRetailerOrDistributor, ExpSalesGeneratedInKg) VALUES ({0}, {1}, {2}, {3}, 1, 1, {4}, {5}, {6}, {7}, {8}, {9})";
-            FieldData.Sql(meeting, "M-1", farid, may3, "Farmer Meeting", "Hosur", 1500m, "Ravi, Mani", 25, 2, 300m);
-            FieldData.Sql(meeting, "M-2", farid, may4, "Retailer Meeting", "Salem", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value);
-            FieldData.Sql(meeting, "M-3", jaya, may4, "Farmer Meeting", "Erode", 800m, DBNull.Value, 10, 0, DBNull.Value);
+            Database.Sql(meeting, "M-1", farid, may3, "Farmer Meeting", "Hosur", 1500m, "Ravi, Mani", 25, 2, 300m);
+            Database.Sql(meeting, "M-2", farid, may4, "Retailer Meeting", "Salem", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value);
+            Database.Sql(meeting, "M-3", jaya, may4, "Farmer Meeting", "Erode", 800m, DBNull.Value, 10, 0, DBNull.Value);
             string campaign = "INSERT INTO connect_campaign (EmployeeID, CampaignType, StartDate, EndDate, TypeOfVehicle, CustomerID, ProductID, Location, DistanceCovered, EstimatedCost) VALUES ({0}, {1}, {2}, {3}, 'Van', 1, 1, {4}, {5}, 5000)";
-            FieldData.Sql(campaign, farid, "Van campaign", may3, may4, "Hosur", 42.5m);
-            FieldData.Sql(campaign, jaya, "Wall painting", may4, may4, "Erode", DBNull.Value);
-            FieldData.Sql("INSERT INTO connect_mobility_image (RecordType, RecordID, ImageLink) VALUES ('Meeting', 1, 'm1.jpg'), ('Meeting', 1, 'm2.jpg'), ('MeetingAttendance', 1, 'sheet.jpg'), ('Campaign', 1, 'van.jpg'), ('CropShowVisit', 1, 'x.jpg')");
+            Database.Sql(campaign, farid, "Van campaign", may3, may4, "Hosur", 42.5m);
+            Database.Sql(campaign, jaya, "Wall painting", may4, may4, "Erode", DBNull.Value);
+            Database.Sql("INSERT INTO connect_mobility_image (RecordType, RecordID, ImageLink) VALUES ('Meeting', 1, 'm1.jpg'), ('Meeting', 1, 'm2.jpg'), ('MeetingAttendance', 1, 'sheet.jpg'), ('Campaign', 1, 'van.jpg'), ('CropShowVisit', 1, 'x.jpg')");
             string outreach = "INSERT INTO connect_farmer_outreach (EmployeeID, VisitDate, FarmerName, Location, CustomerType, InterestedToBuyOurProduct, PurposeOfVisit, ProductID) VALUES ({0}, {1}, {2}, 'Hosur', 'Farmer', {3}, 'Demo', 1)";
-            FieldData.Sql(outreach, farid, may3, "Ravi", true);
-            FieldData.Sql(outreach, farid, may3, "Mani", false);
+            Database.Sql(outreach, farid, may3, "Ravi", true);
+            Database.Sql(outreach, farid, may3, "Mani", false);
             string visit = "INSERT INTO connect_channel_partner_visit (EmployeeID, VisitDate, CustomerID, RetailerID, PurposeOfVisit, HasAnyOrderCollected, HasAnyPaymentCollected) VALUES ({0}, {1}, {2}, {3}, 'Order', {4}, 0)";
-            FieldData.Sql(visit, farid, may3, 1, DBNull.Value, true);
-            FieldData.Sql(visit, farid, may4, DBNull.Value, 1, false);
-            FieldData.Sql("INSERT INTO connect_crop_show_header (ShowNo, StartDate, EmployeeID, StatusId) VALUES ('CS-1', {0}, {1}, 1), ('CS-2', {0}, {1}, 0)", may3, farid);
-            FieldData.Sql("INSERT INTO connect_crop_show_visit (CropShowID, EmployeeID, VisitDate, VisitNo) VALUES (1, {0}, {1}, 'Sowing'), (2, {0}, {1}, 'Sowing')", farid, may4);
-            FieldData.Sql("INSERT INTO connect_dailytracker_info (EmployeeID, VehicleType, StartDateTime, StartKm, EndKm, Status) VALUES ({0}, 1, {1}, 100, 160.5, 2), ({0}, 3, {1}, 0, 500, 2)", farid, may3);
+            Database.Sql(visit, farid, may3, 1, DBNull.Value, true);
+            Database.Sql(visit, farid, may4, DBNull.Value, 1, false);
+            Database.Sql("INSERT INTO connect_crop_show_header (ShowNo, StartDate, EmployeeID, StatusId) VALUES ('CS-1', {0}, {1}, 1), ('CS-2', {0}, {1}, 0)", may3, farid);
+            Database.Sql("INSERT INTO connect_crop_show_visit (CropShowID, EmployeeID, VisitDate, VisitNo) VALUES (1, {0}, {1}, 'Sowing'), (2, {0}, {1}, 'Sowing')", farid, may4);
+            Database.Sql("INSERT INTO connect_dailytracker_info (EmployeeID, VehicleType, StartDateTime, StartKm, EndKm, Status) VALUES ({0}, 1, {1}, 100, 160.5, 2), ({0}, 3, {1}, 0, 500, 2)", farid, may3);
         }
 
         [Fact]

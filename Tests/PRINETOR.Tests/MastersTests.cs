@@ -3,16 +3,12 @@ using System.Linq;
 using PRINETOR.ServerData;
 using PRINETOR.Services;
 using Xunit;
+using static PRINETOR.Tests.Database;
 
 namespace PRINETOR.Tests
 {
     public class MastersTests : IClassFixture<Database>
     {
-        private static void Sql(string sql, params object[] values)
-        {
-            using (var db = new ServerEntities()) db.Database.ExecuteSqlCommand(sql, values);
-        }
-
         private static evsaro_inventory_master Inventory(string name, long stateId)
         {
             return InventoryService.Save(name, 1, stateId, "Addr", "Contact", "9800000000", "CST", "MVAT", "ECC", "Comm", "R", "RC", "Div", "30 days");

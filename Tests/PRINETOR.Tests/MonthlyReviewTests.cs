@@ -3,6 +3,7 @@ using System.Linq;
 using PRINETOR.ServerData;
 using PRINETOR.Services;
 using Xunit;
+using static PRINETOR.Tests.Database;
 using static PRINETOR.Tests.PlanningWorld;
 
 namespace PRINETOR.Tests

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using PRINETOR.ServerData;
 using PRINETOR.Services;
+using static PRINETOR.Tests.Database;
 
 namespace PRINETOR.Tests
 {
@@ -56,11 +57,6 @@ namespace PRINETOR.Tests
                     fy, s.Month, s.ToString("MMMM", En), s.ToString("MMM", En), s.Year, s.ToString("MMMM-yyyy", En), s.ToString("MMM-yy", En), s, s.AddMonths(1).AddDays(-1), i / 6 + 1);
             }
             return fy;
-        }
-
-        public static void Sql(string sql, params object[] values)
-        {
-            new ServerEntities().Database.ExecuteSqlCommand(sql, values);
         }
 
         public static long Month(long fy, int month) => new ServerEntities().evsaro_financial_monthyear_master

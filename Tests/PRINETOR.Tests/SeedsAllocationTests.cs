@@ -12,7 +12,7 @@ namespace PRINETOR.Tests
         public void Allocations_are_saved_filtered_by_what_is_left_and_trials_registered()
         {
             FieldData.Masters();
-            FieldData.Sql("INSERT INTO evsaro_product_master (Name, IsActive) VALUES ('Sona', 1)");
+            Database.Sql("INSERT INTO evsaro_product_master (Name, IsActive) VALUES ('Sona', 1)");
             long sanjay = FieldData.Employee("Sanjay", 2), suresh = FieldData.Employee("Suresh", 2);
             var a = SeedsAllocationService.Save(new DateTime(2024, 5, 1), "Research farm", sanjay, 1, "Medium", 95m, 120, 50m, 30);
             var b = SeedsAllocationService.Save(new DateTime(2024, 5, 20), "Research farm", suresh, 2, "Fine", 90m, 110, 40m, 30);
@@ -22,8 +22,8 @@ namespace PRINETOR.Tests
             Assert.Equal(new[] { "Sanjay", "Swarna" }, new[] { got.evsaro_employee_master.Name, got.evsaro_product_master.Name });
 
             // Trials drawn in the field: b is partly used, c is used up.
-            FieldData.Sql("UPDATE splan_seeds_allocation_header SET RemainingQuantity = {0} WHERE ID = {1}", 15m, b.ID);
-            FieldData.Sql("UPDATE splan_seeds_allocation_header SET RemainingQuantity = 0 WHERE ID = {0}", c.ID);
+            Database.Sql("UPDATE splan_seeds_allocation_header SET RemainingQuantity = {0} WHERE ID = {1}", 15m, b.ID);
+            Database.Sql("UPDATE splan_seeds_allocation_header SET RemainingQuantity = 0 WHERE ID = {0}", c.ID);
             Assert.Equal(new[] { a.ID }, SeedsAllocationService.GetAllocation().Select(x => x.ID));
             Assert.Equal(new[] { b.ID, a.ID }, SeedsAllocationService.GetPenginForTrials().Select(x => x.ID));
             Assert.Equal(new[] { b.ID }, SeedsAllocationService.GetPenginForTrials(new DateTime(2024, 5, 10), new DateTime(2024, 6, 30), null, null).Select(x => x.ID));

@@ -3,16 +3,12 @@ using System.Linq;
 using PRINETOR.ServerData;
 using PRINETOR.Services;
 using Xunit;
+using static PRINETOR.Tests.Database;
 
 namespace PRINETOR.Tests
 {
     public class StockServiceTests : IClassFixture<Database>
     {
-        private static void Sql(string sql, params object[] values)
-        {
-            using (var db = new ServerEntities()) db.Database.ExecuteSqlCommand(sql, values);
-        }
-
         [Fact]
         public void Stock_imports_are_logged_per_company_of_the_current_year_and_cleared_per_inventory()
         {
