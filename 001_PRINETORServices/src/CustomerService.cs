@@ -303,7 +303,7 @@ namespace PRINETOR.Services
                 foreach (var ledger in Ledgers)
                 {
                     customers.evsaro_customer_ledger_master.Add(
-                        new evsaro_customer_ledger_master { TypeName = ledger.Key, Name = ledger.Value });
+                        new evsaro_customer_ledger_master { TypeName = ledger.Key, Name = ledger.Value, IsActive = true });
                 }
                 using (var context = new ServerEntities())
                 {

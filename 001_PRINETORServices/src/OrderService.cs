@@ -101,13 +101,12 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities e = new ServerEntities())
                 {
-                    // Only orders with ReceivedTypeID 0 are selected. The statuses are read from
-                    // the part's LastStatusID, not from the part's status rows.
+                    // The statuses are read from the part's LastStatusID, not from the part's
+                    // status rows.
                     IQueryable<swarnatrack_sales_order_part_header> orderParts = e.swarnatrack_sales_order_part_header
                                                                             .Include("swarnatrack_sales_order_header")
                                                                             .Include("swarnatrack_sales_order_part_detail")
-                                                                            .Where(po => po.swarnatrack_sales_order_header.ReceivedTypeID == 0
-                                                                                    && po.swarnatrack_sales_order_header.CustomerID == CustomerID
+                                                                            .Where(po => po.swarnatrack_sales_order_header.CustomerID == CustomerID
                                                                                     && (po.LastStatusID.Value == (int)OrderStatus.Booked
                                                                                     || po.LastStatusID == (int)OrderStatus.PartialBooking
                                                                                     || po.LastStatusID == (int)OrderStatus.Scheduled
@@ -583,7 +582,7 @@ namespace PRINETOR.Services
         /// <returns> True or False</returns>
         public static bool SetNoStock(long OrderID, long UserID)
         {
-            // Adds a PartialBooking status only when the newest status row (the highest ID) is
+            // Adds a StockHold status only when the newest status row (the highest ID) is
             // Pending, or when the order has no status rows at all.
             try
             {
@@ -599,7 +598,7 @@ namespace PRINETOR.Services
                         OrderID = OrderID,
                         OperatorID = UserID,
                         StatusDate = DateTime.Now,
-                        StatusID = (int)OrderStatus.PartialBooking
+                        StatusID = (int)OrderStatus.StockHold
                     };
 
                     e.swarnatrack_sales_order_status.Add(orderStatus);

@@ -66,7 +66,7 @@ namespace PRINETOR.Services
             return Role;
         }
         /// <summary>
-        /// New roles are stored with IsSystemDefined set to true, which GetAllActive filters out.
+        /// New roles are stored as active and not system-defined, so GetAllActive lists them.
         /// </summary>
         public static evsaro_role_master Save(string Role, int AccessType, List<MenuAccess> MenuAccesses)
         {
@@ -76,7 +76,7 @@ namespace PRINETOR.Services
                 {
                     Role = Role,
                     AccessType = AccessType,
-                    IsSystemDefined = true,
+                    IsSystemDefined = false,
                     IsActive = true
                 };
                 // One privilege row is added per MenuAccess entry; duplicates in the input become

@@ -245,8 +245,8 @@ namespace PRINETOR.Services
         #endregion
         #region Trial
         /// <summary>
-        /// Registers a trial with StatusId 1 and IsActive true. It neither checks nor reduces the
-        /// allocation's RemainingQuantity.
+        /// Registers a trial with StatusId 1 and IsActive true, and takes its SeedQuantity off the
+        /// allocation's RemainingQuantity in the same save, without checking what is left.
         /// </summary>
         public static splan_connect_seed_trial_header RegisterTrial(
             Int64 AllocationId, string FarmerName, string FarmerConcatNo, string FarmerAddress, string FarmerLocation,
@@ -274,6 +274,7 @@ namespace PRINETOR.Services
                 using (ServerEntities context = new ServerEntities())
                 {
                     context.splan_connect_seed_trial_header.Add(newSeedTrial);
+                    context.splan_seeds_allocation_header.Find(AllocationId).RemainingQuantity -= SeedQuantity;
                     context.SaveChanges();
                 }
 

@@ -41,6 +41,7 @@ namespace PRINETOR.Tests
             // The update replaces the privileges of the role.
             Assert.Equal("Planner", RoleService.SaveOrUpdate(role.ID, "Planner", 1, new List<MenuAccess> { new MenuAccess { MenuID = budget.ID, IsEdit = true } }).Role);
             var saved = RoleService.GetById(role.ID);
+            Assert.Equal(new[] { "Planner" }, RoleService.GetAllActive().Select(r => r.Role));
             Assert.Equal(1, saved.AccessType);
             Assert.Equal(new[] { "Budget:True" }, saved.evsaro_role_menu_priviledge.Select(p => p.evsaro_menu_master.Name + ":" + p.IsEdit));
             Assert.Null(RoleService.SaveOrUpdate(999, "Nobody", 1, new List<MenuAccess>()));

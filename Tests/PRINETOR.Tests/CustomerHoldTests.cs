@@ -15,9 +15,9 @@ namespace PRINETOR.Tests
         [Fact]
         public void A_hold_takes_back_the_open_parts_and_is_reported_with_its_history()
         {
-            var booked = db.Order(db.Customer, 100, 40, receivedType: 0);
+            var booked = db.Order(db.Customer, 100, 40);
             var bookedPart = db.Book(booked.ID, 50, 0);
-            var scheduled = db.Order(db.Customer, 10, 10, receivedType: 0);
+            var scheduled = db.Order(db.Customer, 10, 10);
             var scheduledPart = db.Book(scheduled.ID, 10, 10);
             OrderService.ConfirmScheduling(scheduledPart.ID, DateTime.Today, 1);
 

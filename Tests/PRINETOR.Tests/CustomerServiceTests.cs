@@ -50,7 +50,7 @@ namespace PRINETOR.Tests
                 new Dictionary<string, string> { { "Sundry Debtors", "Krishi Kendra Dr" }, { "Sales", "Krishi Kendra Sales" } });
             var beej = Save("Beej Bhandar", c.DepotB, ponda, c.Jeet);
             Assert.Equal("Goa", krishi.evsaro_location_master.evsaro_district_master.evsaro_state_master.Name);
-            Assert.Equal(2, CustomerService.GetById(krishi.ID).evsaro_customer_ledger_master.Count);
+            Assert.Equal(new[] { true, true }, CustomerService.GetById(krishi.ID).evsaro_customer_ledger_master.Select(l => l.IsActive));
             Assert.Equal(krishi.ID, CustomerService.GetByName("KRISHI KENDRA").ID);
             Assert.Null(CustomerService.GetByName("Nobody"));
 

@@ -43,9 +43,9 @@ namespace PRINETOR.Tests
                 new List<MenuAccess>()).ID;
         }
 
-        public swarnatrack_sales_order_header Order(long customer, decimal cotton, decimal maize, int receivedType = 1, DateTime? date = null)
+        public swarnatrack_sales_order_header Order(long customer, decimal cotton, decimal maize, DateTime? date = null)
         {
-            return OrderService.Save(receivedType, customer, Cnf, Depot, date ?? DateTime.Today, "Road Lines", "Before noon", Junior,
+            return OrderService.Save(1, customer, Cnf, Depot, date ?? DateTime.Today, "Road Lines", "Before noon", Junior,
                 OrderStatus.Pending, 1, new List<ReceiveOrderDetail> {
                     new ReceiveOrderDetail { ProductID = Cotton, PackingSizeID = Pack, QuantityUnit = cotton },
                     new ReceiveOrderDetail { ProductID = Maize, PackingSizeID = Pack, QuantityUnit = maize } });
@@ -134,6 +134,7 @@ namespace PRINETOR.Tests
             var order = db.Order(db.OtherCustomer, 100, 40);
             Assert.True(OrderService.SetNoStock(order.ID, 1));
             Assert.False(OrderService.SetNoStock(order.ID, 1)); // only a Pending order
+            Assert.Equal((int)OrderStatus.StockHold, OrderService.GetById(order.ID).LastStatusID);
 
             var first = db.Book(order.ID, 60, 0);
             Assert.Equal((int)OrderStatus.PartialBooking, OrderService.GetById(order.ID).LastStatusID);
@@ -153,7 +154,7 @@ namespace PRINETOR.Tests
             Assert.True(OrderService.SaveUpdatedQuantity(first.ID, db.Bill(60, 50), 1));
             Assert.Equal(50, OrderService.GetPendingOrderDetails(order.ID).Single(d => d.ProductID == db.Cotton).RemainingQuantity);
             Assert.True(OrderService.NoBilling(first.ID, 1));
-            Assert.Equal(OrderDatabase.S(OrderStatus.Pending, OrderStatus.PartialBooking, OrderStatus.PartialBooking, OrderStatus.Booked,
+            Assert.Equal(OrderDatabase.S(OrderStatus.Pending, OrderStatus.StockHold, OrderStatus.PartialBooking, OrderStatus.Booked,
                 OrderStatus.LocationNotAccessible, OrderStatus.AdjustmentMade, OrderStatus.NoBilling), OrderDatabase.History(order.ID));
             Assert.Contains(OrderService.GetPendingOrders(db.Depot, db.OtherCustomer, null, null, null, null, db.Cotton), o => o.ID == order.ID);
 

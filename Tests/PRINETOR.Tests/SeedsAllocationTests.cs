@@ -21,9 +21,10 @@ namespace PRINETOR.Tests
             var got = SeedsAllocationService.GetById(a.ID);
             Assert.Equal(new[] { "Sanjay", "Swarna" }, new[] { got.evsaro_employee_master.Name, got.evsaro_product_master.Name });
 
-            // Trials drawn in the field: b is partly used, c is used up.
-            Database.Sql("UPDATE splan_seeds_allocation_header SET RemainingQuantity = {0} WHERE ID = {1}", 15m, b.ID);
-            Database.Sql("UPDATE splan_seeds_allocation_header SET RemainingQuantity = 0 WHERE ID = {0}", c.ID);
+            // Trials draw on what is left: b is partly used, c is used up.
+            SeedsAllocationService.RegisterTrial(b.ID, "Mohan", "9870", "Lake road", "Hosur", "635109", 1, null, 25m, 100m, suresh);
+            SeedsAllocationService.RegisterTrial(c.ID, "Mohan", "9870", "Lake road", "Hosur", "635109", 1, null, 20m, 100m, sanjay);
+            Assert.Equal(15m, SeedsAllocationService.GetById(b.ID).RemainingQuantity);
             Assert.Equal(new[] { a.ID }, SeedsAllocationService.GetAllocation().Select(x => x.ID));
             Assert.Equal(new[] { b.ID, a.ID }, SeedsAllocationService.GetPenginForTrials().Select(x => x.ID));
             Assert.Equal(new[] { b.ID }, SeedsAllocationService.GetPenginForTrials(new DateTime(2024, 5, 10), new DateTime(2024, 6, 30), null, null).Select(x => x.ID));
@@ -46,8 +47,8 @@ namespace PRINETOR.Tests
 
             var trial = SeedsAllocationService.RegisterTrial(b.ID, "Ravi", "9876", "Main road", "Hosur", "635109", 1, 1, 5m, 200m, suresh);
             Assert.Equal(new object[] { 1, true, "9876" }, new object[] { trial.StatusId, trial.IsActive, trial.FarmerMobileNo });
-            Assert.Equal(b.ID, new ServerEntities().splan_connect_seed_trial_header.Single().AllocationID);
-            Assert.Equal(45m, SeedsAllocationService.GetById(b.ID).RemainingQuantity);
+            Assert.Equal(b.ID, new ServerEntities().splan_connect_seed_trial_header.Find(trial.ID).AllocationID);
+            Assert.Equal(40m, SeedsAllocationService.GetById(b.ID).RemainingQuantity);
         }
     }
 }
