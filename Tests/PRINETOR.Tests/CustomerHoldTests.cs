@@ -53,6 +53,9 @@ namespace PRINETOR.Tests
                 Voucher(e, "Sales", "S-2", -10, "Kisan Agro (Baramati)", 300);
                 Voucher(e, "Sales", "S-3", -160, "Kisan Agro (Baramati)", 100);
                 Voucher(e, "Sales", "S-4", -300, "Someone Else", 900);
+                // The CNF keeps its own books: its party of the same name is another customer.
+                e.Database.ExecuteSqlCommand("INSERT INTO tally_voucher (InventoryID, VoucherType, VoucherNumber, Date, PartyLedgerName, Amount) VALUES ({0}, 'Sales', 'S-1', {1}, 'Kisan Agro (Baramati)', 5000)",
+                    db.Cnf, DateTime.Today.AddDays(-200));
                 var receipt = Voucher(e, "Receipt", "R-1", -5, "Kisan Agro (Baramati)", 300);
                 e.Database.ExecuteSqlCommand("INSERT INTO tally_bill_allocation (VoucherID, BillNumber, Amount) VALUES ({0}, 'S-1', 200), ({0}, 'S-3', 100)", receipt);
             }

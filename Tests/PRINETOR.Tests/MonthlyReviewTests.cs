@@ -108,6 +108,12 @@ namespace PRINETOR.Tests
             Assert.Equal("Sat 1 0 1 1 0 26 40.0 km Met farmers", $"{d.Weekday} {d.DistributorsVisited} {d.RetailersVisited} {d.FieldVisited} {d.FarmerMeetingDone} {d.CropShowDone} {d.FarmersReached} {d.DistanceTravelled} {d.Description}");
             Assert.Equal(0, days.Sum(x => x.FarmerMeetingDone) - 1);
 
+            // At a depot Jay is not linked to, his activities count for nothing.
+            var howrah = InventoryService.Save("Howrah Depot", 1, InventoryService.GetById(w.Inv).StateID.Value, "", "", "", "", "", "", "", "", "", "", "").ID;
+            Assert.Equal(new int?[] { null, null }, sPlanReportingService.GetSRWiseMonthlySPA(w.Fy25, "May", howrah, 3, jay).Take(2).Select(a => a.YTDActual));
+            d = sPlanReportingService.GetSRWiseMonthlyDailyReportSummary(w.Fy25, "May", howrah, 3, jay).Single(x => x.Date.Value.Day == 10);
+            Assert.Equal("0 0 0.0 km ", $"{d.DistributorsVisited} {d.FarmersReached} {d.DistanceTravelled} {d.Description}");
+
             Assert.Equal(new[] { "1 Farmer Meeting: 3 in June", "2 Crop Show: 1 in June" },
                 sPlanReportingService.GetSRWiseMonthlyDGAPlan(w.Fy25, "May", w.Inv, 3, jay).Select(p => p.SlNo + " " + p.KeyActivity));
             Assert.Empty(sPlanReportingService.GetSRWiseMonthlyDGAPlan(w.Fy25, "June", w.Inv, 3, jay));
