@@ -137,9 +137,9 @@ namespace PRINETOR.Services
                         || (EmployeeId != 0 && (int)SS.Utils.EmployeeType.SeniorSalesRepresentative == EmployeeTypeId && r.e.SeniorID == EmployeeId)
                         || (EmployeeId != 0 && (int)SS.Utils.EmployeeType.JuniorSalesRepresentative == EmployeeTypeId && r.e.JuniorID == EmployeeId)
                         ))
-                        .OrderBy(o => o.c.OrganizationName)
                         .Select(r => r.c)
                         .Distinct()
+                        .OrderBy(o => o.OrganizationName)
                         .ToList();
                     return allDistributors;
                 }
@@ -623,6 +623,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities _db = new ServerEntities())
                 {
+                    using var transaction = _db.Database.BeginTransaction();
                     // No existence check on the row. If Id matches nothing, the first assignment
                     // throws and the catch returns null without saving anything.
                     var distributorshipForm = _db.cms_distributorship_header.Where(u => u.ID == Id).FirstOrDefault();
@@ -756,9 +757,9 @@ namespace PRINETOR.Services
                     distributorshipForm.LastUpdatedBy = EmployeeId;
                     distributorshipForm.LastUpdatedOn = DateTime.Now;
                     distributorshipForm.VerifiedBy = VrfifiedBy;
-                    // Writes the header fields before the child tables are rebuilt. Later saves in
-                    // this method commit separately, so the header, each deletion and the final
-                    // inserts are not one atomic unit.
+                    // Writes the header fields before the child tables are rebuilt. All saves in
+                    // this method share one transaction, so the header, each deletion and the
+                    // final inserts are committed together or not at all.
                     _db.SaveChanges();
 
                     // Each old child row is removed from the collection and also marked Deleted.
@@ -771,15 +772,14 @@ namespace PRINETOR.Services
                         distributorshipForm.cms_distributorship_fieldcrops_exp.Remove(exp);
                         _db.Entry(exp).State = System.Data.Entity.EntityState.Deleted;
                         // A save runs after every single deletion, so each removed row is written
-                        // at once. The header fields were already saved above, so if anything
-                        // fails from here on, the catch returns null but the header changes and
-                        // any deletions already made stay in the database.
+                        // at once. If anything fails from here on, the catch returns null and the
+                        // transaction takes back the header changes and the deletions.
                         _db.SaveChanges();
                     }
 
                     // New rows are only added to the tracked collection here. They reach the
-                    // database with the final SaveChanges at the end of the method, so a failure
-                    // before that leaves this table emptied. An empty input list leaves the table
+                    // database with the final SaveChanges at the end of the method; a failure
+                    // before that commits nothing. An empty input list leaves the table
                     // with no rows for this header, and a null list throws and makes the method
                     // return null.
                     foreach (var distributorshipFieldcropsExp in lDistributorshipFieldcropsExp)
@@ -904,6 +904,7 @@ namespace PRINETOR.Services
                     // replacement is full: the input lists are the complete new set, not changes
                     // to apply to the old rows.
                     _db.SaveChanges();
+                    transaction.Commit();
 
                     // The header is re-read through GetById in a new context, so the result
                     // carries every included child collection. The outer context stays open while

@@ -515,6 +515,7 @@ namespace PRINETOR.Services
                 evsaro_employee_master Employee = null;
                 using (ServerEntities context = new ServerEntities())
                 {
+                    using var transaction = context.Database.BeginTransaction();
                     Employee = context.evsaro_employee_master.FirstOrDefault(u => u.ID == ID);
 
                     var HeirarchyItems = Employee.evsaro_employee_hierarchy_child.ToList();
@@ -607,6 +608,7 @@ namespace PRINETOR.Services
                         });
                     }
                     context.SaveChanges();
+                    transaction.Commit();
                 }
 
                 return Employee;
@@ -686,7 +688,9 @@ namespace PRINETOR.Services
                 {
                     Employee = context.evsaro_employee_master.FirstOrDefault(u => u.ID == ID);
                     Employee.IsActive = false;
-                    Employee.evsaro_user_master.IsActive = false;
+                    //Mobile employee doesn't contain UserMaster
+                    if (Employee.evsaro_user_master != null)
+                        Employee.evsaro_user_master.IsActive = false;
                     context.SaveChanges();
                 }
                 return Employee;
@@ -823,7 +827,7 @@ namespace PRINETOR.Services
             }
             catch (Exception ex)
             {
-                return true;
+                return false;
             }
         }
         #endregion

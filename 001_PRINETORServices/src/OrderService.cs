@@ -101,6 +101,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities e = new ServerEntities())
                 {
+                    using var transaction = e.Database.BeginTransaction();
                     // The statuses are read from the part's LastStatusID, not from the part's
                     // status rows.
                     IQueryable<swarnatrack_sales_order_part_header> orderParts = e.swarnatrack_sales_order_part_header
@@ -116,10 +117,10 @@ namespace PRINETOR.Services
                                                                                     || po.LastStatusID == (int)OrderStatus.NoBilling)
                                                                             );
 
-                    // The query is enumerated while SaveChanges runs inside the loop. Each part is
-                    // committed on its own, so a failure partway through leaves the parts already
-                    // handled deleted.
-                    foreach (var po in orderParts)
+                    // The parts are read in full first, so no query reader is open while SaveChanges
+                    // runs inside the loop. The saves share one transaction, so a failure partway
+                    // through deletes nothing.
+                    foreach (var po in orderParts.ToList())
                     {
                         // The header reference is taken before the part is removed so that the
                         // OnHold status can still be attached to it afterwards.
@@ -147,17 +148,17 @@ namespace PRINETOR.Services
                         });
 
                         // The OnHold status on the header and the removal of the part are
-                        // committed in the same SaveChanges call.
+                        // saved in the same SaveChanges call.
                         e.swarnatrack_sales_order_part_header.Remove(po);
                         e.SaveChanges();
                     }
+                    transaction.Commit();
                 }
                 return true;
             }
             catch
             {
-                // Any exception gives false, but deletions already saved in earlier iterations
-                // stay in place.
+                // Any exception gives false, and the deletions are rolled back.
                 return false;
             }
         }
@@ -346,6 +347,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities e = new ServerEntities())
                 {
+                    using var transaction = e.Database.BeginTransaction();
                     // An ID that does not exist gives a null order. The next line then throws, and
                     // the method returns null.
                     var order = e.swarnatrack_sales_order_header.Include("swarnatrack_sales_order_detail")
@@ -359,8 +361,8 @@ namespace PRINETOR.Services
                     foreach (var od in orderDetails)
                     {
                         e.swarnatrack_sales_order_detail.Remove(od);
-                        // Each deletion is committed on its own. If a later step fails, the order
-                        // remains in the database with fewer lines or none.
+                        // Each deletion is saved on its own, inside the method's transaction. If a
+                        // later step fails, nothing is committed and the order keeps its lines.
                         e.SaveChanges();
                     }
 
@@ -392,6 +394,7 @@ namespace PRINETOR.Services
                     // The header changes and the new lines are written together in this final
                     // save.
                     e.SaveChanges();
+                    transaction.Commit();
 
                     // Returns the tracked entity. Only the order lines were included, so other
                     // navigation properties will not load after the context is disposed.
@@ -795,14 +798,15 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities e = new ServerEntities())
                 {
+                    using var transaction = e.Database.BeginTransaction();
                     // A missing part makes the next line throw, and the method returns false.
                     var partHeader = e.swarnatrack_sales_order_part_header
                         .Include("swarnatrack_sales_order_header")
                         .Include("swarnatrack_sales_order_part_detail")
                         .Where(o => o.ID == PartOrderID).FirstOrDefault();
 
-                    // The lines are copied before removal, and each removal is committed on its
-                    // own.
+                    // The lines are copied before removal, and each removal is saved on its own,
+                    // inside the method's transaction.
                     var partDetails = partHeader.swarnatrack_sales_order_part_detail.ToList();
                     foreach (var pod in partDetails)
                     {
@@ -825,6 +829,7 @@ namespace PRINETOR.Services
                     // call.
                     e.swarnatrack_sales_order_part_header.Remove(partHeader);
                     e.SaveChanges();
+                    transaction.Commit();
                 }
                 return true;
             }
@@ -934,6 +939,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities e = new ServerEntities())
                 {
+                    using var transaction = e.Database.BeginTransaction();
                     // A missing part throws when the loop reads its lines, and the method returns
                     // false.
                     var partHeader = e.swarnatrack_sales_order_part_header
@@ -957,8 +963,8 @@ namespace PRINETOR.Services
                             if (partDetail != null)
                             {
                                 partDetail.Quantity = BillingOrderDetail.DeliverableQuantity;
-                                // Each change is committed at once, so a failure partway through
-                                // keeps the earlier line changes.
+                                // Each change is saved at once, but only committed with the
+                                // transaction, so a failure partway through keeps no line change.
                                 e.SaveChanges();
                                 flag = true;
                             }
@@ -986,6 +992,7 @@ namespace PRINETOR.Services
                         });
                         e.SaveChanges();
                     }
+                    transaction.Commit();
                 }
                 return true;
             }
@@ -1012,6 +1019,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities e = new ServerEntities())
                 {
+                    using var transaction = e.Database.BeginTransaction();
                     var partHeader = e.swarnatrack_sales_order_part_header
                                         .Include("swarnatrack_sales_order_header")
                                         .Include("swarnatrack_sales_order_header.swarnatrack_sales_order_detail")
@@ -1019,7 +1027,7 @@ namespace PRINETOR.Services
                                    .Where(o => o.ID == PartOrderID).FirstOrDefault();
 
                     // Lines are matched and adjusted as in SaveUpdatedQuantity. Unmatched items
-                    // are ignored, and each change is committed on its own.
+                    // are ignored, and each change is saved on its own inside the transaction.
                     foreach (var BillingOrderDetail in BillOrderDetails)
                     {
                         var partDetail = partHeader.swarnatrack_sales_order_part_detail.Where(r => r.ProductID
@@ -1074,9 +1082,10 @@ namespace PRINETOR.Services
                             OperatorID = UserID
                         });
                     }
-                    // The bill number and the statuses are saved together. The line adjustments
-                    // made earlier are already committed even if this save fails.
+                    // The bill number and the statuses are saved together, and committed with the
+                    // line adjustments made earlier, so none stays if this save fails.
                     e.SaveChanges();
+                    transaction.Commit();
                 }
                 return true;
             }
@@ -1100,6 +1109,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities e = new ServerEntities())
                 {
+                    using var transaction = e.Database.BeginTransaction();
                     var partHeader = e.swarnatrack_sales_order_part_header
                                         .Include("swarnatrack_sales_order_header")
                                         .Include("swarnatrack_sales_order_part_detail")
@@ -1107,7 +1117,8 @@ namespace PRINETOR.Services
                     // A missing part throws here, and the method returns false.
                     var partDetails = partHeader.swarnatrack_sales_order_part_detail.ToList();
 
-                    // Each line deletion is committed on its own before the part is removed.
+                    // Each line deletion is saved on its own, inside the transaction, before the
+                    // part is removed.
                     foreach (var pod in partDetails)
                     {
                         e.swarnatrack_sales_order_part_detail.Remove(pod);
@@ -1126,6 +1137,7 @@ namespace PRINETOR.Services
                     // SaveChanges call.
                     e.swarnatrack_sales_order_part_header.Remove(partHeader);
                     e.SaveChanges();
+                    transaction.Commit();
                 }
                 return true;
             }

@@ -228,15 +228,17 @@ namespace PRINETOR.Services
                     });                    
                 }
                 // Two SaveChanges calls: the first inserts the product and its packing sizes and
-                // fills Product.ID, which the log row needs as its ProductID. If the second call
-                // fails, the product stays saved but the method returns null.
+                // fills Product.ID, which the log row needs as its ProductID. Both are committed
+                // together, so if the second call fails, no product is saved.
                 using (ServerEntities Server = new ServerEntities())
                 {
+                    using var transaction = Server.Database.BeginTransaction();
                     Server.evsaro_product_master.Add(Product);
                     Server.SaveChanges();
                     ProductLog.ProductID = Product.ID;
                     Server.evsaro_product_master_log.Add(ProductLog);
                     Server.SaveChanges();
+                    transaction.Commit();
                 }
                 // The product is reloaded through GetById so the result carries its packing sizes
                 // and their master rows.
@@ -257,6 +259,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities Server = new ServerEntities())
                 {
+                    using var transaction = Server.Database.BeginTransaction();
                     // An unknown ID gives null here, the next line throws, and the catch returns
                     // null.
                     evsaro_product_master Product = Server.evsaro_product_master.FirstOrDefault(u => u.ID == ID);                                        
@@ -297,8 +300,8 @@ namespace PRINETOR.Services
                     foreach(evsaro_product_packingsize PS in PackingSizeData)
                     {
                         Server.evsaro_product_packingsize.Remove(PS);
-                        // Each removal is saved at once, so a later failure leaves the product
-                        // with some or all of its old packing sizes gone.
+                        // Each removal is saved at once, inside the transaction, so a later
+                        // failure leaves the product's old packing sizes in place.
                         Server.SaveChanges();
                     }
                     Product.CategoryID = CategoryID;
@@ -321,6 +324,7 @@ namespace PRINETOR.Services
                         });
                     }                    
                     Server.SaveChanges();
+                    transaction.Commit();
                     return Product;
                 }
             }

@@ -118,6 +118,7 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities Server = new ServerEntities())
                 {
+                    using var transaction = Server.Database.BeginTransaction();
                     evsaro_role_master RoleData = Server.evsaro_role_master.FirstOrDefault(u => u.ID == ID);
                     // Copied to a list so rows can be removed without changing the collection
                     // being iterated.
@@ -125,8 +126,8 @@ namespace PRINETOR.Services
                     foreach(evsaro_role_menu_priviledge row in RoleMenuPovList)
                     {
                         Server.evsaro_role_menu_priviledge.Remove(row);
-                        // Saved per row, so a failure midway leaves the role with only part of its
-                        // old privileges.
+                        // Saved per row, inside the transaction, so a failure midway leaves the
+                        // role with all of its old privileges.
                         Server.SaveChanges();
                     }
 
@@ -145,6 +146,7 @@ namespace PRINETOR.Services
                         });
                     }
                     Server.SaveChanges();
+                    transaction.Commit();
                     return RoleData;
                 }
             }

@@ -71,8 +71,7 @@ namespace PRINETOR.Services
 
 
         /// <summary>
-        /// Unlike GetAllocation, this ignores IsActive and keeps any allocation with stock left.
-        /// Soft-deleted allocations with RemainingQuantity above 0 therefore still appear.
+        /// Like GetAllocation, this keeps active allocations only, but with any stock left.
         /// </summary>
         public static List<splan_seeds_allocation_header> GetPenginForTrials()
         {
@@ -82,7 +81,7 @@ namespace PRINETOR.Services
                 {
                     return context.splan_seeds_allocation_header.Include(c=> c.evsaro_employee_master)
                         .Include(p=>p.evsaro_product_master)
-                        .Where(r => r.RemainingQuantity > 0)
+                        .Where(r => r.RemainingQuantity > 0 && r.IsActive == true)
                         .OrderByDescending(o => o.AllocationDate).ToList();
                 }
             }
@@ -104,7 +103,7 @@ namespace PRINETOR.Services
                 {
                     var sp = context.splan_seeds_allocation_header.Include(c => c.evsaro_employee_master)
                         .Include(p => p.evsaro_product_master)
-                        .Where(r => r.RemainingQuantity > 0);
+                        .Where(r => r.RemainingQuantity > 0 && r.IsActive == true);
                     if (FromDate.HasValue && ToDate.HasValue)
                         sp = sp.Where(o => o.AllocationDate >= FromDate && o.AllocationDate <= ToDate);
                     if (ProductId.HasValue)

@@ -187,6 +187,11 @@ namespace PRINETOR.Tests
             var change = DistributorshipService.GetLatestChangesById(app.ID).Single();
             Assert.Equal(("MobileNo", "9800000001", "9800000002", app.ID), (change.ColumnName, change.OldValue, change.NewValue, change.DistributorID.Value));
 
+            // An edit that fails partway (a missing list) leaves the application as it was.
+            Assert.Null(Cms.Call("SaveOrUpdate", new { Id = app.ID, OrganizationName = "Lost", StatusId = 1, lDistributorshipMarketExp = (List<DistributorshipMarketExp>)null }));
+            var kept = DistributorshipService.GetById(app.ID);
+            Assert.Equal(("Ganga Krishi Kendra", "Agri Three"), (kept.OrganizationName, kept.cms_distributorship_fieldcrops_exp.Single().CompanyName));
+
             // An approval without a reason keeps the rejection's reason.
             Assert.Equal("Seed licence expired", Cms.Verify(app.ID, Status.Approved, d.GroupIncharge).RejectionReason);
             Assert.Empty(DistributorshipService.GetLatestChangesById(d.Apply("Untouched", "FFFFF6666F").ID));
@@ -205,7 +210,7 @@ namespace PRINETOR.Tests
             var a = d.Apply("Five Rivers", "GGGGG7777G");
             Cms.Verify(a.ID, Status.Approved, d.Senior);
             var other = Cms.Seed("Kerala");
-            var b = other.Apply("Spice Coast", "HHHHH8888H");
+            var b = other.Apply("Coconut Coast", "HHHHH8888H");
             Cms.Verify(b.ID, Status.Approved, other.Senior);
             var noJunior = other.Apply("Backwaters", "IIIII9999I");
             Cms.Call("SaveOrUpdate", new { Id = noJunior.ID, OrganizationName = "Backwaters", PANNo = "IIIII9999I", PostalAddressStateID = (long?)other.StateId });
@@ -221,6 +226,7 @@ namespace PRINETOR.Tests
             Assert.Empty(by(1, 0));
             // Every approved application whose junior is in the sales chain.
             Assert.Equal(new[] { a.ID, b.ID }, by(0, 0));
+            Assert.Equal(new[] { b.ID, a.ID }, DistributorshipService.GetAllApprovedByEmployee(0, 0).Select(r => r.ID).Where(x => x == a.ID || x == b.ID));
             Assert.Equal(new[] { b.ID, noJunior.ID }.OrderBy(x => x), DistributorshipService.GetAllApprovedByState(other.StateId).Select(r => r.ID).OrderBy(x => x));
             Assert.DoesNotContain(DistributorshipService.GetAllApprovedByState(null), r => r.ID == submitted.ID);
             Assert.Contains(DistributorshipService.GetAllApprovedByState(null), r => r.ID == a.ID);

@@ -112,6 +112,11 @@ namespace PRINETOR.Tests
             Assert.DoesNotContain("Farid", EmployeeService.GetAllActive().Select(e => e.Name));
             Assert.Contains("Farid", EmployeeService.GetAll().Select(e => e.Name));
             Assert.DoesNotContain("Farid", EmployeeService.GetAllByMenuActive("Order Entry").Select(e => e.Name));
+
+            // A field-app employee has no user record: it is deleted all the same, and no device id is reset.
+            var moti = FieldData.Employee("Moti", 4);
+            Assert.False(EmployeeService.ResetDeviceId(moti));
+            Assert.False(EmployeeService.Delete(moti).IsActive);
         }
     }
 }

@@ -173,6 +173,9 @@ namespace PRINETOR.Tests
             var edited = OrderService.SaveOrUpdate(order.ID, 2, db.Customer, null, db.Depot, DateTime.Today.AddDays(-3), "Fast Cargo", "", db.Junior,
                 new List<ReceiveOrderDetail> { new ReceiveOrderDetail { ProductID = db.Cotton, PackingSizeID = db.Pack, QuantityUnit = 25 } });
             Assert.Equal(25, OrderService.GetById(edited.ID).swarnatrack_sales_order_detail.Single().OrderedQuantity);
+            // An edit that fails (no item list) keeps the order's lines.
+            Assert.Null(OrderService.SaveOrUpdate(order.ID, 2, db.Customer, null, db.Depot, null, "", "", null, null));
+            Assert.Equal(25, OrderService.GetById(order.ID).swarnatrack_sales_order_detail.Single().OrderedQuantity);
             Assert.Null(OrderService.SaveOrUpdate(9999, 2, db.Customer, null, db.Depot, null, "", "", null, new List<ReceiveOrderDetail>()));
             Assert.Null(OrderService.Save(1, db.Customer, null, db.Depot, DateTime.Today, "", "", null, OrderStatus.Pending, 1, null));
 

@@ -39,11 +39,12 @@ namespace PRINETOR.Tests
             Assert.Null(SeedsAllocationService.SaveOrUpdate(999, null, "Depot", suresh, 2, "Fine", 90m, 110, 45m, 20));
             Assert.Equal(new[] { b.ID, a.ID }, SeedsAllocationService.GetAllocation().Select(x => x.ID));
 
-            // Soft delete leaves GetAllocation but not the list pending for trials.
+            // Soft delete takes the allocation off both lists.
             Assert.False(SeedsAllocationService.Delete(a.ID).IsActive);
             Assert.Null(SeedsAllocationService.Delete(999));
             Assert.Equal(new[] { b.ID }, SeedsAllocationService.GetAllocation().Select(x => x.ID));
-            Assert.Equal(2, SeedsAllocationService.GetPenginForTrials().Count);
+            Assert.Equal(new[] { b.ID }, SeedsAllocationService.GetPenginForTrials().Select(x => x.ID));
+            Assert.Empty(SeedsAllocationService.GetPenginForTrials(null, null, 1, sanjay));
 
             var trial = SeedsAllocationService.RegisterTrial(b.ID, "Ravi", "9876", "Main road", "Hosur", "635109", 1, 1, 5m, 200m, suresh);
             Assert.Equal(new object[] { 1, true, "9876" }, new object[] { trial.StatusId, trial.IsActive, trial.FarmerMobileNo });
