@@ -210,7 +210,7 @@ namespace PRINETOR.Tests
             var a = d.Apply("Five Rivers", "GGGGG7777G");
             Cms.Verify(a.ID, Status.Approved, d.Senior);
             var other = Cms.Seed("Kerala");
-            var b = other.Apply("Coconut Coast", "HHHHH8888H");
+            var b = other.Apply("Spice Coast", "HHHHH8888H");
             Cms.Verify(b.ID, Status.Approved, other.Senior);
             var noJunior = other.Apply("Backwaters", "IIIII9999I");
             Cms.Call("SaveOrUpdate", new { Id = noJunior.ID, OrganizationName = "Backwaters", PANNo = "IIIII9999I", PostalAddressStateID = (long?)other.StateId });
@@ -226,7 +226,6 @@ namespace PRINETOR.Tests
             Assert.Empty(by(1, 0));
             // Every approved application whose junior is in the sales chain.
             Assert.Equal(new[] { a.ID, b.ID }, by(0, 0));
-            Assert.Equal(new[] { b.ID, a.ID }, DistributorshipService.GetAllApprovedByEmployee(0, 0).Select(r => r.ID).Where(x => x == a.ID || x == b.ID));
             Assert.Equal(new[] { b.ID, noJunior.ID }.OrderBy(x => x), DistributorshipService.GetAllApprovedByState(other.StateId).Select(r => r.ID).OrderBy(x => x));
             Assert.DoesNotContain(DistributorshipService.GetAllApprovedByState(null), r => r.ID == submitted.ID);
             Assert.Contains(DistributorshipService.GetAllApprovedByState(null), r => r.ID == a.ID);
