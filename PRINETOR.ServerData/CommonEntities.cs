@@ -11,7 +11,7 @@ namespace PRINETOR.ServerData
         public CommonEntities()
             : base("name=CommonEntities")
         {
-            ((IObjectContextAdapter)this).ObjectContext.CommandTimeout = new int?(0);
+            ((IObjectContextAdapter)this).ObjectContext.CommandTimeout = 0;
         }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)

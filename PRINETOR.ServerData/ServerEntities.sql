@@ -1093,7 +1093,7 @@ CREATE TABLE [tally_ledger] (
   [CreditLimit] decimal(18,4)
 );
 
--- orders: the allocation sheet (J27) as the caller imports it (the columns of the allocation export); the ids are
+-- orders: the allocation sheet as the caller imports it (the columns of the allocation export); the ids are
 -- filled from the names by the allocation sheet cleaner.
 CREATE TABLE [swarnatrack_allocation_sheet] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
