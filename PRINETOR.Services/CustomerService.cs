@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PRINETOR.ServerData;
+using SS.Utils;
 
 namespace PRINETOR.Services
 {
@@ -121,9 +122,9 @@ namespace PRINETOR.Services
                                                                c => c.JuniorRepresentativeID, e => e.JuniorID,
                                                                (c, e) => new { c, e })
                                                          .Where(r => r.c.IsActive == true && 
-                                                                    ((EmployeeTypeId == 1 && EmployeeIds.Contains(r.e.GroupInchargeID) == true) ||
-                                                                     (EmployeeTypeId == 2 && EmployeeIds.Contains(r.e.SeniorID) == true) ||
-                                                                     (EmployeeTypeId == 3 && EmployeeIds.Contains(r.e.JuniorID) == true))
+                                                                    ((EmployeeTypeId == (int)EmployeeType.GroupIncharge && EmployeeIds.Contains(r.e.GroupInchargeID) == true) ||
+                                                                     (EmployeeTypeId == (int)EmployeeType.SeniorSalesRepresentative && EmployeeIds.Contains(r.e.SeniorID) == true) ||
+                                                                     (EmployeeTypeId == (int)EmployeeType.JuniorSalesRepresentative && EmployeeIds.Contains(r.e.JuniorID) == true))
                                                                )
                                                          .Select(r => r.c)
                                                          .Distinct()
@@ -157,10 +158,10 @@ namespace PRINETOR.Services
                                                                c => c.JuniorRepresentativeID, e => e.JuniorID,
                                                                (c, e) => new { c, e })
                                                          .Where(r => r.c.IsActive == true && r.c.InventoryID == InventoryID &&
-                                                                    ((EmployeeTypeId == 1 && EmployeeIds.Contains(r.e.GroupInchargeID) == true) ||
-                                                                     (EmployeeTypeId == 2 && EmployeeIds.Contains(r.e.SeniorID) == true) ||
-                                                                     (EmployeeTypeId == 3 && EmployeeIds.Contains(r.e.JuniorID) == true) ||
-                                                                     (EmployeeTypeId == 4 && EmployeeIds.Contains(r.e.FieldStaffID) == true))
+                                                                    ((EmployeeTypeId == (int)EmployeeType.GroupIncharge && EmployeeIds.Contains(r.e.GroupInchargeID) == true) ||
+                                                                     (EmployeeTypeId == (int)EmployeeType.SeniorSalesRepresentative && EmployeeIds.Contains(r.e.SeniorID) == true) ||
+                                                                     (EmployeeTypeId == (int)EmployeeType.JuniorSalesRepresentative && EmployeeIds.Contains(r.e.JuniorID) == true) ||
+                                                                     (EmployeeTypeId == (int)EmployeeType.FieldStaff && EmployeeIds.Contains(r.e.FieldStaffID) == true))
                                                                )
                                                          .Select(r => r.c)
                                                          .Distinct()

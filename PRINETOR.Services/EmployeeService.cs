@@ -29,7 +29,7 @@ namespace PRINETOR.Services
                              ID = o.JuniorID,
                              Name = o.Junior,
                              MobileNo = o.JuniorMobileNo,
-                             Type = 3
+                             Type = (int)SSEnums.EmployeeType.Junior
                          })
                           .Union
                          ((from jr in context.evsaro_uvw_junior_sales_executive
@@ -46,7 +46,7 @@ namespace PRINETOR.Services
                               ID = o.SeniorID,
                               Name = o.Senior,
                               MobileNo = o.SeniorMobileNo,
-                              Type = 2
+                              Type = (int)SSEnums.EmployeeType.Senior
                           }))
                           .Union
                           ((from jr in context.evsaro_uvw_junior_sales_executive
@@ -63,7 +63,7 @@ namespace PRINETOR.Services
                                ID = o.GroupInchargeID,
                                Name = o.GroupIncharge,
                                MobileNo = o.GroupInchargeMobileNo,
-                               Type = 1
+                               Type = (int)SSEnums.EmployeeType.GroupIncharge
                            }))
                           .OrderByDescending(r => r.Type).ToList();
                 }
@@ -86,7 +86,7 @@ namespace PRINETOR.Services
                     T = new List<Executive>();
                     switch (ExecutiveLevel)
                     {
-                        case 1:
+                        case (int)SSEnums.EmployeeType.GroupIncharge:
                             T = context.evsaro_uvw_fieldstaff_executive
                             .Select(r => new Executive
                             {
@@ -95,7 +95,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 2:
+                        case (int)SSEnums.EmployeeType.Senior:
                             T = context.evsaro_uvw_fieldstaff_executive
                             .Select(r => new Executive
                             {
@@ -104,7 +104,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 3:
+                        case (int)SSEnums.EmployeeType.Junior:
                             T = context.evsaro_uvw_fieldstaff_executive
                             .Select(r => new Executive
                             {
@@ -113,7 +113,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 4:
+                        case (int)SSEnums.EmployeeType.FieldStaff:
                             T = context.evsaro_uvw_fieldstaff_executive
                             .Select(r => new Executive
                             {
@@ -145,7 +145,7 @@ namespace PRINETOR.Services
                     T = new List<Executive>();
                     switch (RequiredExecutiveLevel)
                     {
-                        case 1:
+                        case (int)SSEnums.EmployeeType.GroupIncharge:
                             T = context.evsaro_uvw_fieldstaff_executive
                             .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                             || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative
@@ -159,7 +159,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 2:
+                        case (int)SSEnums.EmployeeType.Senior:
                             T = context.evsaro_uvw_fieldstaff_executive
                                 .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                                 || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative
@@ -173,7 +173,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 3:
+                        case (int)SSEnums.EmployeeType.Junior:
                             T = context.evsaro_uvw_fieldstaff_executive
                                 .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                                 || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative
@@ -188,7 +188,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 4:
+                        case (int)SSEnums.EmployeeType.FieldStaff:
                             T = context.evsaro_uvw_fieldstaff_executive
                                 .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                                 || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative
@@ -227,7 +227,7 @@ namespace PRINETOR.Services
                     T = new List<Executive>();
                     switch (RequiredExecutiveLevel)
                     {
-                        case 1:
+                        case (int)SSEnums.EmployeeType.GroupIncharge:
                             T = context.evsaro_uvw_fieldstaff_executive
                             .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                             || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative
@@ -241,7 +241,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 2:
+                        case (int)SSEnums.EmployeeType.Senior:
                             T = context.evsaro_uvw_fieldstaff_executive
                                 .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                                 || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative
@@ -255,7 +255,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 3:
+                        case (int)SSEnums.EmployeeType.Junior:
                             T = context.evsaro_uvw_fieldstaff_executive
                                 .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                                 || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative
@@ -270,7 +270,7 @@ namespace PRINETOR.Services
                             }).Distinct().OrderBy(o => o.Name).ToList();
                             break;
 
-                        case 4:
+                        case (int)SSEnums.EmployeeType.FieldStaff:
                             T = context.evsaro_uvw_fieldstaff_executive
                                 .Where(r => LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Administrator
                                 || (LoggedinUserAccessTypeId == (int)SSEnums.UserAccessType.Representative

@@ -707,7 +707,7 @@ namespace PRINETOR.Services
                         partHeader.swarnatrack_sales_order_header.swarnatrack_sales_order_status.Add(new swarnatrack_sales_order_status()
                         {
                             StatusDate = DateTime.Today,
-                            StatusID = PRINETOR.Utils.OrderStatus.Scheduled.GetHashCode(),
+                            StatusID = (int)PRINETOR.Utils.OrderStatus.Scheduled,
                             OperatorID = UserID
                         });
                     }
@@ -766,7 +766,7 @@ namespace PRINETOR.Services
                         partHeader.swarnatrack_sales_order_header.swarnatrack_sales_order_status.Add(new swarnatrack_sales_order_status()
                         {
                             StatusDate = DateTime.Today,
-                            StatusID = PRINETOR.Utils.OrderStatus.Booked.GetHashCode(),
+                            StatusID = (int)PRINETOR.Utils.OrderStatus.Booked,
                             OperatorID = UserID,
                             Comment = Comment
                         });
