@@ -71,9 +71,8 @@ namespace PRINETOR.Services
                 {
                     // The match compares the full DateTime value. Reports at 10:00 and 11:00 on
                     // the same day count as distinct.
-                    IQueryable<connect_daily_report> users = se.connect_daily_report.Where(u => u.EmployeeID == EmployeeId && u.ReportDate.HasValue == true && u.ReportDate.Value == ReportDate && u.IsActive == true && (Id.HasValue == false || (Id.HasValue == true && u.ID != Id)));
-                    var records = users.ToList();
-                    return users.Count() <= 0;
+                    IQueryable<connect_daily_report> reports = se.connect_daily_report.Where(u => u.EmployeeID == EmployeeId && u.ReportDate.HasValue == true && u.ReportDate.Value == ReportDate && u.IsActive == true && (Id.HasValue == false || (Id.HasValue == true && u.ID != Id)));
+                    return reports.Count() <= 0;
                 }
             }
             catch

@@ -46,8 +46,7 @@ namespace PRINETOR.Services
                     // inventory and its state are both active. A null InventoryID matches no
                     // inventory and gives an empty list. Unlike the other lists, this one is not
                     // sorted by name.
-                    List<evsaro_district_master> items = dc.evsaro_inventory_master.Where(r => r.ID == InventoryID && r.IsActive == true && r.evsaro_state_master.IsActive == true).SelectMany(r => r.evsaro_state_master.evsaro_district_master.Distinct()).Distinct().Where(r=>r.IsActive==true).ToList();
-                    return items;
+                    return dc.evsaro_inventory_master.Where(r => r.ID == InventoryID && r.IsActive == true && r.evsaro_state_master.IsActive == true).SelectMany(r => r.evsaro_state_master.evsaro_district_master.Distinct()).Distinct().Where(r=>r.IsActive==true).ToList();
                 }
             }
             catch

@@ -372,12 +372,10 @@ namespace PRINETOR.Services
 
         public static evsaro_uvw_junior_sales_executive GetEmployeeHierarchyByJunior(long JuniorExecutiveId)
         {
-            var T = new List<Executive>();
             try
             {
                 using (ServerEntities context = new ServerEntities())
                 {
-                    T = new List<Executive>();
                     var Employee = context.evsaro_uvw_junior_sales_executive.FirstOrDefault(r => r.JuniorID == JuniorExecutiveId);
 
                     return Employee;
