@@ -221,8 +221,8 @@ namespace PRINETOR.Services
         }
 
         /// <summary>
-        /// Soft delete through IsActive. Rows are kept for GetPenginForTrials, which does not check
-        /// IsActive.
+        /// Soft delete through IsActive. The row is kept, and the lists, GetPenginForTrials too, leave
+        /// it out.
         /// </summary>
         public static splan_seeds_allocation_header Delete(Int64 ID)
         {
