@@ -250,12 +250,12 @@ namespace PRINETOR.Services
                     // The comparison ignores case. When Id is given, that customer's own row is
                     // excluded, so an update can keep its current name. Any failure reports the
                     // name as not unique.
-                    var users = context.evsaro_customer_master.Where(u => u.Name.ToUpper() == Name.ToUpper() &&
+                    var customers = context.evsaro_customer_master.Where(u => u.Name.ToUpper() == Name.ToUpper() &&
                                                                       (Id.HasValue == false || 
                                                                        (Id.HasValue == true && u.ID != Id.Value)
                                                                       )
                                                                 );
-                    return users.Count() <= 0;
+                    return customers.Count() <= 0;
                 }
             }
             catch
@@ -285,7 +285,7 @@ namespace PRINETOR.Services
                 DateTime? OnHoldDate = null;
                 if(CanHoldOrder == true) OnHoldDate = DateTime.Now;
 
-                var customers = new evsaro_customer_master
+                var customer = new evsaro_customer_master
                 {
                     Name = Name,
                     MobileNo = MobileNo,
@@ -303,18 +303,18 @@ namespace PRINETOR.Services
                 // becomes one ledger row saved together with the customer.
                 foreach (var ledger in Ledgers)
                 {
-                    customers.evsaro_customer_ledger_master.Add(
+                    customer.evsaro_customer_ledger_master.Add(
                         new evsaro_customer_ledger_master { TypeName = ledger.Key, Name = ledger.Value, IsActive = true });
                 }
                 using (var context = new ServerEntities())
                 {
-                    context.evsaro_customer_master.Add(customers);
+                    context.evsaro_customer_master.Add(customer);
                     context.SaveChanges();
                 }
                 // The customer is reread through GetById so the returned object has its ledgers
                 // and location chain loaded. If that reread fails, null is returned even though
                 // the insert succeeded.
-                return GetById(customers.ID);
+                return GetById(customer.ID);
             }
             catch
             {

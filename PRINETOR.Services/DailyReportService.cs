@@ -119,13 +119,13 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities se = new ServerEntities())
                 {
-                    connect_daily_report dates = se.connect_daily_report.FirstOrDefault(u => u.ID == ID);
-                    dates.EmployeeID = EmployeeID;
-                    dates.ReportDate = ReportDate;
-                    dates.Description = Description;
+                    connect_daily_report report = se.connect_daily_report.FirstOrDefault(u => u.ID == ID);
+                    report.EmployeeID = EmployeeID;
+                    report.ReportDate = ReportDate;
+                    report.Description = Description;
                     se.SaveChanges();
 
-                    return dates;
+                    return report;
                 }
             }
             catch
@@ -143,11 +143,11 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities se = new ServerEntities())
                 {
-                    connect_daily_report dates = se.connect_daily_report.FirstOrDefault(u => u.ID == ID);
-                    dates.IsActive = false;
+                    connect_daily_report report = se.connect_daily_report.FirstOrDefault(u => u.ID == ID);
+                    report.IsActive = false;
                     se.SaveChanges();
 
-                    return dates;
+                    return report;
                 }
             }
             catch

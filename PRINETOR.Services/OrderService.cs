@@ -946,7 +946,7 @@ namespace PRINETOR.Services
                                     .Include("swarnatrack_sales_order_header")
                                     .Include("swarnatrack_sales_order_part_detail")
                                    .Where(o => o.ID == PartOrderID).FirstOrDefault();
-                    bool flag = false;
+                    bool adjustmentMade = false;
                     foreach (var BillingOrderDetail in BillOrderDetails)
                     {
                         // A line is matched by product together with packing size. An item with no
@@ -966,7 +966,7 @@ namespace PRINETOR.Services
                                 // Each change is saved at once, but only committed with the
                                 // transaction, so a failure partway through keeps no line change.
                                 e.SaveChanges();
-                                flag = true;
+                                adjustmentMade = true;
                             }
                         }
                         else if (BillingOrderDetail.DeliverableQuantity <= 0)
@@ -975,13 +975,13 @@ namespace PRINETOR.Services
                             {
                                 e.swarnatrack_sales_order_part_detail.Remove(partDetail);
                                 e.SaveChanges();
-                                flag = true;
+                                adjustmentMade = true;
                             }
                         }
 
                     }
                     // When nothing was changed, no status is added. The method still returns true.
-                    if (flag)
+                    if (adjustmentMade)
                     {
                         swarnatrack_sales_order_header header = partHeader.swarnatrack_sales_order_header;
                         header.swarnatrack_sales_order_status.Add(new swarnatrack_sales_order_status()

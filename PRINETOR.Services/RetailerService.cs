@@ -113,9 +113,9 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities se = new ServerEntities())
                 {
-                    IQueryable<evsaro_retailer_master> users = se.evsaro_retailer_master.Where(u => u.MobileNo == MobileNo && (Id.HasValue == false || (Id.HasValue == true && u.ID != Id.Value)));
+                    IQueryable<evsaro_retailer_master> retailers = se.evsaro_retailer_master.Where(u => u.MobileNo == MobileNo && (Id.HasValue == false || (Id.HasValue == true && u.ID != Id.Value)));
 
-                    return users.Count() <= 0;
+                    return retailers.Count() <= 0;
                 }
             }
             catch
@@ -169,21 +169,21 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities se = new ServerEntities())
                 {
-                    evsaro_retailer_master user = se.evsaro_retailer_master.FirstOrDefault(u => u.ID == ID);
-                    user.Name = Name;
-                    user.MobileNo = MobileNo;
-                    user.Address = Address;
-                    user.PinCode = PinCode;
-                    user.NearestLandmark = NearestLandmark;
-                    user.ShopAddress = ShopAddress;
-                    user.CustomerID = CustomerId;
-                    user.EmployeeID = EmployeeId;
-                    user.StateID = StateId;
-                    user.DistrictID = DistrictId;
-                    user.Date = Date;
+                    evsaro_retailer_master retailer = se.evsaro_retailer_master.FirstOrDefault(u => u.ID == ID);
+                    retailer.Name = Name;
+                    retailer.MobileNo = MobileNo;
+                    retailer.Address = Address;
+                    retailer.PinCode = PinCode;
+                    retailer.NearestLandmark = NearestLandmark;
+                    retailer.ShopAddress = ShopAddress;
+                    retailer.CustomerID = CustomerId;
+                    retailer.EmployeeID = EmployeeId;
+                    retailer.StateID = StateId;
+                    retailer.DistrictID = DistrictId;
+                    retailer.Date = Date;
                     se.SaveChanges();
 
-                    return user;
+                    return retailer;
                 }
             }
             catch
@@ -201,12 +201,12 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities se = new ServerEntities())
                 {
-                    evsaro_retailer_master user = se.evsaro_retailer_master.FirstOrDefault(u => u.ID == ID);
-                    user.Latitude = null;
-                    user.Longitude = null;
+                    evsaro_retailer_master retailer = se.evsaro_retailer_master.FirstOrDefault(u => u.ID == ID);
+                    retailer.Latitude = null;
+                    retailer.Longitude = null;
                     se.SaveChanges();
 
-                    return user;
+                    return retailer;
                 }
             }
             catch
@@ -224,11 +224,11 @@ namespace PRINETOR.Services
             {
                 using (ServerEntities se = new ServerEntities())
                 {
-                    evsaro_retailer_master user = se.evsaro_retailer_master.FirstOrDefault(u => u.ID == ID);
-                    user.IsActive = false;
+                    evsaro_retailer_master retailer = se.evsaro_retailer_master.FirstOrDefault(u => u.ID == ID);
+                    retailer.IsActive = false;
                     se.SaveChanges();
 
-                    return user;
+                    return retailer;
                 }
             }
             catch
